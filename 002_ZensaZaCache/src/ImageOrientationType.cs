@@ -1,0 +1,10 @@
+namespace ZensaZa.Cache
+{
+    public enum ImageOrientationType
+    {
+        Landscape,
+        Portrait,
+        Squared,
+        Original
+    }
+}
