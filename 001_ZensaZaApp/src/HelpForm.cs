@@ -12,11 +12,6 @@ namespace ZensaZa.App
 {
     internal class HelpForm : Form
     {
-        [DllImport("user32.dll")]
-        static extern int SendMessage(IntPtr hwnd, int msg, int wp, int lp);
-
-        const int EM_GETLINECOUNT = 0xba;
-
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.RichTextBox txtContent;
         private System.Windows.Forms.LinkLabel lnkForum;
@@ -134,7 +129,7 @@ namespace ZensaZa.App
             this.helpId = helpId;
 
             // One spare line is added so the last line is not clipped.
-            int linesNeeded = SendMessage(txtContent.Handle, EM_GETLINECOUNT, 0, 0) + 1;
+            int linesNeeded = txtContent.GetLineFromCharIndex(txtContent.TextLength) + 2;
             int currentHeight = txtContent.Height;
             using (Graphics g = this.CreateGraphics())
             {

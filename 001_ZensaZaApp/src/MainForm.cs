@@ -526,7 +526,7 @@ namespace ZensaZa.App {
                 switch (addin.Category.ToLower()) {
                     case "import":
                         var import = (IImportAddin)Activator.CreateInstance(type);
-                        if (import.Import(FeaturesControl.ImportCapacity) == ImportResultType.Ok) {
+                        if (import.Import(FeaturesControl.ImportCapacity) == ImportResultType.Success) {
                             SetSourceFolder(import.GetLastImportPath());
                         }
                         break;

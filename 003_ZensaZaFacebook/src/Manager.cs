@@ -29,7 +29,7 @@ namespace ZensaZa.Facebook
                 if (MessageBox.Show(Properties.Resources.msg_Copyright,
                     Properties.Resources.cap_FacebookAddIn,
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
-                    return ZensaZa.App.ImportResultType.Failed;
+                    return ZensaZa.App.ImportResultType.Fail;
 
             FacebookImport Import = new FacebookImport(capacity);
             // Blocks until the form closes, so ImportedImages holds its final value.
@@ -37,7 +37,7 @@ namespace ZensaZa.Facebook
             if (Import.ImportedImages)
                 return ZensaZa.App.ImportResultType.Success;
             else
-                return ZensaZa.App.ImportResultType.Failed;
+                return ZensaZa.App.ImportResultType.Fail;
         }
 
         public string GetLastImportPath()

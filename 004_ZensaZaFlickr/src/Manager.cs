@@ -38,7 +38,7 @@ namespace ZensaZa.Flickr
             if (Settings.Default.ShowCopyrightsAlert &&
                 MessageBox.Show(Resources.msg_Copyright, Resources.cap_FlickrAddIn, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation)
                 == DialogResult.Cancel)
-                return ImportResultType.Cancelled;
+                return ImportResultType.Cancel;
 
 
             FlickrImportForm f = new FlickrImportForm(capacity);
@@ -47,9 +47,9 @@ namespace ZensaZa.Flickr
             // Closing the dialog reports Cancelled unless the form flagged that images were
             // imported, so the dialog result itself is not consulted.
             if (f.ImportedImages)
-                return ImportResultType.Ok;
+                return ImportResultType.Success;
             else
-                return ImportResultType.Cancelled;
+                return ImportResultType.Cancel;
         }
 
         /// <summary>

@@ -8,9 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
-using ZensaZa.App.DataModel;
-using ZensaZa.App.DataModel.Features;
-using ZensaZa.App.Forms;
 using ZensaZa.Cache;
 using ZensaZa.Controls;
 
