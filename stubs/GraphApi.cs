@@ -1,0 +1,9 @@
+namespace ZensaZa.Stubs
+{
+    internal static class GraphApi
+    {
+        internal static void Start(string[] args)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZensaZa.Stubs
+{
+    internal static class PhotoFinishService
+    {
+        internal static void Start(string[] args)
+        {
+        }
+    }
+}
