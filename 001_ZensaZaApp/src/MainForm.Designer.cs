@@ -2006,12 +2006,12 @@ namespace ZensaZa.App
         private System.Windows.Forms.Label lblBar3;
         private System.Windows.Forms.Label lblMatchingImagesTitle;
         private System.Windows.Forms.Label lblMatchingImages;
-        private Controls.FoldingPanel fpGrid;
-        private Controls.FoldingPanel fpReuse;
-        private Controls.FoldingPanel fpPattern;
+        private ZensaZa.Controls.FoldingPanel fpGrid;
+        private ZensaZa.Controls.FoldingPanel fpReuse;
+        private ZensaZa.Controls.FoldingPanel fpPattern;
         private System.Windows.Forms.Label lblImageClickCords;
         private System.Windows.Forms.Panel panActions;
-        private Controls.FoldingPanel fpMatchOptions;
+        private ZensaZa.Controls.FoldingPanel fpMatchOptions;
         private System.Windows.Forms.Panel panOptions;
         private System.Windows.Forms.CheckBox chkMatchOrientation;
         private System.Windows.Forms.CheckBox chkMatchAspectRatio;
@@ -2024,7 +2024,7 @@ namespace ZensaZa.App
         private System.Windows.Forms.Label lblReqImages;
         private System.Windows.Forms.ComboBox cboMinPicSize;
         private System.Windows.Forms.Label lblMinPicSizeLabel;
-        private Controls.FoldingPanel fpEffects;
+        private ZensaZa.Controls.FoldingPanel fpEffects;
         private System.Windows.Forms.Label lblBorderSizeLabel;
         private System.Windows.Forms.Label lblMarginTitle;
         private System.Windows.Forms.Button btnBorderColor;
@@ -2036,10 +2036,10 @@ namespace ZensaZa.App
         private System.Windows.Forms.ToolStripMenuItem mnuHelpAbout;
         private System.Windows.Forms.ToolStripMenuItem mnuImageRecentFolders;
         private System.Windows.Forms.ToolStripSeparator mnuImageSep1;
-        private Controls.FoldingPanel fpRenderEffect;
+        private ZensaZa.Controls.FoldingPanel fpRenderEffect;
         private System.Windows.Forms.Label lblTransparencyTitle;
         private System.Windows.Forms.Label lblHueTitle;
-        private Controls.FoldingPanel fpMatchColors;
+        private ZensaZa.Controls.FoldingPanel fpMatchColors;
         private System.Windows.Forms.Label lblColorMatchRedTitle;
         private System.Windows.Forms.Label lblColorMatchGreenTitle;
         private System.Windows.Forms.RadioButton optSepia;
@@ -2057,7 +2057,7 @@ namespace ZensaZa.App
         private System.Windows.Forms.Label lblBorderValue;
         private System.Windows.Forms.Label lblMarginValue;
         private System.Windows.Forms.TrackBar tbMargin;
-        private Controls.FoldingPanel fpRenderColor;
+        private ZensaZa.Controls.FoldingPanel fpRenderColor;
         private System.Windows.Forms.Button btnColorRenderReset;
         private System.Windows.Forms.Label lblRenderBlue;
         private System.Windows.Forms.TrackBar tbRenderBlue;
@@ -2106,7 +2106,7 @@ namespace ZensaZa.App
         private System.Windows.Forms.ToolStripMenuItem mnuToolsOptions;
         private System.Windows.Forms.ToolStripMenuItem mnuToolsRegister;
         private System.Windows.Forms.ToolStripMenuItem mnuToolsCheckUpdates;
-        private Controls.FoldingPanel fpFlipRotate;
+        private ZensaZa.Controls.FoldingPanel fpFlipRotate;
         private System.Windows.Forms.CheckBox chkOriginal;
         private System.Windows.Forms.CheckBox chkMirror;
         private System.Windows.Forms.CheckBox chkLeft;
