@@ -1,0 +1,1 @@
+/* Silverlight.js */
