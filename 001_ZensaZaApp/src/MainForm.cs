@@ -144,10 +144,11 @@ namespace ZensaZa.App {
         }
 
         /// <summary>
-        /// When minimised the panel has no usable size, so redrawing is skipped.
+        /// When minimised the panel has no usable size, so redrawing is skipped; so is a resize
+        /// before a target image is loaded (Mono's font scaling resizes during InitializeComponent).
         /// </summary>
         private void panImage_SizeChanged(object sender, EventArgs e) {
-            if (WindowState != FormWindowState.Minimized) {
+            if (WindowState != FormWindowState.Minimized && mainImage != null) {
                 DrawImage(true, false);
             }
         }

@@ -10,6 +10,7 @@ namespace ZensaZa.App
     {
         private const int SPLASH_DURATION = 6000;
         internal static bool SplashShowing { get; set; }
+        private static readonly ManualResetEvent SplashReady = new ManualResetEvent(false);
 
         /// <summary>
         /// The main entry point for the application.
@@ -50,6 +51,8 @@ namespace ZensaZa.App
             SplashShowing = true;
             var ts = new ThreadStart(ShowSplash);
             new Thread(ts) { Name = "Splash"}.Start();
+            // Mono's font code is not thread-safe: the main thread goes on once the splash is up.
+            SplashReady.WaitOne(SPLASH_DURATION);
         }
         private static void ShowSplash()
         {
@@ -70,6 +73,7 @@ namespace ZensaZa.App
             so.Show();
             so.TopMost = true;
             Application.DoEvents();
+            SplashReady.Set();
             var waitDate = DateTime.Now.AddMilliseconds(SPLASH_DURATION);
             // Stops after SPLASH_DURATION ms or once SplashShowing is cleared, whichever comes
             // first.

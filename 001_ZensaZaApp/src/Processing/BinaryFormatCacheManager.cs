@@ -1,6 +1,7 @@
 using ZensaZa.Cache;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 using System.Xml.Serialization;
 
@@ -10,12 +11,12 @@ namespace ZensaZa.App.Processing
 	{
 		internal static void Save(Dictionary<string, CacheItem> imageCache, string binarySerialFile)
 		{
-			DataContractSerializer formatter = new DataContractSerializer(typeof(Dictionary<string, CacheItem>));
+			BinaryFormatter formatter = new BinaryFormatter();
 			// FileMode.Create truncates any existing file, so each save replaces the whole earlier
 			// cache.
 			using (Stream stream = File.Open(binarySerialFile, FileMode.Create))
 			{
-				formatter.WriteObject(stream, imageCache);
+				formatter.Serialize(stream, imageCache);
 				stream.Close();
 			}
 		}
@@ -27,10 +28,10 @@ namespace ZensaZa.App.Processing
 			{
                 try
                 {
-                    DataContractSerializer formatter = new DataContractSerializer(typeof(Dictionary<string, CacheItem>));
+                    BinaryFormatter formatter = new BinaryFormatter();
                     using (Stream stream = File.Open(binarySerialFile, FileMode.Open))
                     {
-                        dictionary = (Dictionary<string, CacheItem>)formatter.ReadObject(stream);
+                        dictionary = (Dictionary<string, CacheItem>)formatter.Deserialize(stream);
                         stream.Close();
                     }
                     // A file holding a nil root deserializes to null; callers never receive null.
