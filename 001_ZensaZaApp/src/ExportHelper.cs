@@ -16,19 +16,21 @@ using ZensaZa.App.PhotoFinishProcessingService;
 namespace ZensaZa.App {
     internal static class ExportHelper {
         /// <summary>
-        /// Metadata items are copied once from the template resource by fixed index, and
-        /// SaveCompressedImage stamps them on every saved file. The template must hold at least
-        /// nine property items or type initialization fails.
+        /// Metadata items are read once from the template resource, and SaveCompressedImage stamps
+        /// items 0, 1 and 8 on every saved file. Under Mono none can be had: libgdiplus reads no
+        /// EXIF from a JPEG loaded from a stream (as resources are), refuses SetPropertyItem on a
+        /// new Bitmap and writes no EXIF when it saves a JPEG. The list is then empty and the files
+        /// are saved unstamped.
         /// </summary>
-        private static PropertyItem p1 = Properties.Resources.PropertyTemplate.PropertyItems[0];
-        private static PropertyItem p2 = Properties.Resources.PropertyTemplate.PropertyItems[1];
-        private static PropertyItem p3 = Properties.Resources.PropertyTemplate.PropertyItems[8];
+        private static PropertyItem[] template = Properties.Resources.PropertyTemplate.PropertyItems;
 
         // Compress to the specified quality. Valid values are 0 to 100.
         internal static void SaveCompressedImage(string fileName, Image image, int quality) {
-            image.SetPropertyItem(p1);
-            image.SetPropertyItem(p2);
-            image.SetPropertyItem(p3);
+            if (template.Length > 8) {
+                image.SetPropertyItem(template[0]);
+                image.SetPropertyItem(template[1]);
+                image.SetPropertyItem(template[8]);
+            }
 
             // At 100 the JPEG encoder is bypassed. Image.Save(string) takes the format from the
             // image itself, not from the file extension.
@@ -511,7 +513,7 @@ namespace ZensaZa.App {
 
             // Example: out\mosaic.jpg gives out\mosaic\temp, and CreateDirectory also creates the
             // mosaic folder.
-            string tempPath = Path.Combine(exportPath, exportName + @"\temp");
+            string tempPath = Path.Combine(exportPath, exportName, "temp");
 
             if (!Directory.Exists(tempPath)) {
                 Directory.CreateDirectory(tempPath);

@@ -298,7 +298,7 @@ namespace ZensaZa.App
             }
         }
 
-        string CreateZensaZaXml()
+        internal string CreateZensaZaXml()
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendFormat("<ZensaZaExport Version=\"1.0\">\r\n");

@@ -148,14 +148,15 @@ namespace ZensaZa.App.Controls
             if (this.Orientation == ImageOrientationType.Portrait)
             {
                 this.cellWidth = this.csHtmlSectionSize.Value;
-                // Portrait fixes the width and landscape fixes the height, and the other side is
-                // scaled and truncated, e.g. 128 with AspectRatio 1.5 gives 128 x 192.
+                // Portrait fixes the width and landscape fixes the height, and the other side
+                // follows AspectRatio (height over width), truncated: 128 with AspectRatio 1.5
+                // gives 128 x 192, and with 0.75 it gives 170 x 128.
                 this.cellHeight = (int)(this.cellWidth * this.AspectRatio);
             }
             else
             {
                 this.cellHeight = this.csHtmlSectionSize.Value;
-                this.cellWidth = (int)(this.cellHeight * this.AspectRatio);
+                this.cellWidth = (int)(this.cellHeight / this.AspectRatio);
             }
             var sections = this.Project.GridSections;
             // The full page size is the tile size times the sections per side, e.g. 128 x 10 =
@@ -182,7 +183,7 @@ namespace ZensaZa.App.Controls
             else
             {
                 this.zoomHeight = this.csHtmlZoomSize.Value;
-                this.zoomWidth = (int)(this.zoomHeight * this.AspectRatio);
+                this.zoomWidth = (int)(this.zoomHeight / this.AspectRatio);
             }
 
             this.lblHtmlZoomSize.Text = string.Format(
