@@ -353,6 +353,8 @@ namespace ZensaZa.App
                         log.Source = System.Reflection.Assembly.GetExecutingAssembly().ToString();
                         log.WriteEntry(ex.ToString(), EventLogEntryType.Error);
 
+                        // The previous format's control is still held; Export must not run it.
+                        btnExport.Enabled = false;
                         return;
                     }
                     break;
