@@ -59,7 +59,7 @@ namespace ZensaZa.Stubs
         bool FinishUpload(string sessionCode);
     }
 
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, UseSynchronizationContext = false)]
     internal class PhotoFinishService : IPhotoFinishProcessing
     {
         private static ServiceHost host;

@@ -40,7 +40,7 @@ namespace ZensaZa.Stubs
         bool IsCurrentVersionFree(string RegistrationCode);
     }
 
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, UseSynchronizationContext = false)]
     internal class VersionService : IVersionManager
     {
         private static ServiceHost host;

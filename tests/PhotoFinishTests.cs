@@ -21,6 +21,7 @@ namespace ZensaZa.Tests
     /// tests/App.config gives the program's client. The stand-in's sizes are those of
     /// stubs/prints.txt: 4x6, 5x7, 8x10, 11x14 and 16x20 inches.
     /// </summary>
+    [Collection("Program settings")]
     public class PhotoFinishTests
     {
         private const string Port = "18732";
@@ -133,7 +134,7 @@ namespace ZensaZa.Tests
                     var file = Path.Combine(folder, string.Format("{0}_{1}.jpg", x, y));
                     using (var picture = new Bitmap(30, 20))
                     {
-                        using (var g = Graphics.FromImage(picture)) g.Clear(Color.FromArgb(x * 60, y * 60, 128));
+                        using (var g = Graphics.FromImage(picture)) g.Clear(Color.FromArgb(x * 255 / cells, y * 255 / cells, 128));
                         picture.Save(file, ImageFormat.Jpeg);
                     }
                     project.ImageLocation.Add(new Point(x, y), new ImageInfo(file, 30, 20, ImageOrientationType.Landscape, 1.5f, RotateFlipMethodType.None));

@@ -10,8 +10,10 @@ namespace ZensaZa.Tests
 {
     /// <summary>
     /// The automatic update check against the version stand-in, on the port tests/App.config gives
-    /// the program's client.
+    /// the program's client. Tests that set the program's settings (one Settings.Default for the
+    /// process) share a collection, so they do not run at once.
     /// </summary>
+    [Collection("Program settings")]
     public class UpdateCheckTests
     {
         private const string Port = "18731";

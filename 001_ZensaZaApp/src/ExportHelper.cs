@@ -16,19 +16,20 @@ using ZensaZa.App.PhotoFinishProcessingService;
 namespace ZensaZa.App {
     internal static class ExportHelper {
         /// <summary>
-        /// Metadata items are copied once from the template resource by fixed index, and
-        /// SaveCompressedImage stamps them on every saved file. The template must hold at least
-        /// nine property items or type initialization fails.
+        /// Metadata items are copied once from the template resource, and SaveCompressedImage
+        /// stamps items 0, 1 and 8 on every saved file. Mono's libgdiplus reads no EXIF from a
+        /// resource stream (and cannot set property items), so there the template has none and
+        /// files are saved unstamped.
         /// </summary>
-        private static PropertyItem p1 = Properties.Resources.PropertyTemplate.PropertyItems[0];
-        private static PropertyItem p2 = Properties.Resources.PropertyTemplate.PropertyItems[1];
-        private static PropertyItem p3 = Properties.Resources.PropertyTemplate.PropertyItems[8];
+        private static PropertyItem[] template = Properties.Resources.PropertyTemplate.PropertyItems;
 
         // Compress to the specified quality. Valid values are 0 to 100.
         internal static void SaveCompressedImage(string fileName, Image image, int quality) {
-            image.SetPropertyItem(p1);
-            image.SetPropertyItem(p2);
-            image.SetPropertyItem(p3);
+            if (template.Length > 8) {
+                image.SetPropertyItem(template[0]);
+                image.SetPropertyItem(template[1]);
+                image.SetPropertyItem(template[8]);
+            }
 
             // At 100 the JPEG encoder is bypassed. Image.Save(string) takes the format from the
             // image itself, not from the file extension.

@@ -662,5 +662,24 @@ namespace ZensaZa.App
                 }
             }
         }
+
+        /// <summary>
+        /// Makes a web service call without the caller's SynchronizationContext. Mono's HTTP client
+        /// posts its completions to that context, which a UI thread blocked in the call never runs,
+        /// so calls from the UI thread would stall until they time out.
+        /// </summary>
+        internal static T WithoutSyncContext<T>(Func<T> call)
+        {
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
     }
 }

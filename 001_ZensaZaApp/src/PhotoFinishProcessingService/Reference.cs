@@ -30,23 +30,23 @@ namespace ZensaZa.App.PhotoFinishProcessingService {
         }
         
         public ZensaZa.App.PhotoFinishProcessingService.PhotoInfo[] GetPhotosInfo(int vendorId, int affiliateID) {
-            return base.Channel.GetPhotosInfo(vendorId, affiliateID);
+            return Helper.WithoutSyncContext(() => Channel.GetPhotosInfo(vendorId, affiliateID));
         }
         
         public ZensaZa.App.PhotoFinishProcessingService.FinishType[] GetFinishTypes(int vendorId, int affiliateID) {
-            return base.Channel.GetFinishTypes(vendorId, affiliateID);
+            return Helper.WithoutSyncContext(() => Channel.GetFinishTypes(vendorId, affiliateID));
         }
         
         public string GetUploadSessionCode(string emailAddress, int expectedPhotoCount, int photoWidth, int photoHeight) {
-            return base.Channel.GetUploadSessionCode(emailAddress, expectedPhotoCount, photoWidth, photoHeight);
+            return Helper.WithoutSyncContext(() => Channel.GetUploadSessionCode(emailAddress, expectedPhotoCount, photoWidth, photoHeight));
         }
         
         public bool UploadImage(string sessionCode, int xPosition, int yPosition, byte[] image) {
-            return base.Channel.UploadImage(sessionCode, xPosition, yPosition, image);
+            return Helper.WithoutSyncContext(() => Channel.UploadImage(sessionCode, xPosition, yPosition, image));
         }
         
         public bool FinishUpload(string sessionCode) {
-            return base.Channel.FinishUpload(sessionCode);
+            return Helper.WithoutSyncContext(() => Channel.FinishUpload(sessionCode));
         }
     }
 }

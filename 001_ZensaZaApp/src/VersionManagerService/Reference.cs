@@ -27,15 +27,15 @@ namespace ZensaZa.App.VersionManagerService {
         }
         
         public int[] CurrentProductionVersion() {
-            return base.Channel.CurrentProductionVersion();
+            return Helper.WithoutSyncContext(() => Channel.CurrentProductionVersion());
         }
         
         public ZensaZa.App.VersionManagerService.UpdateMode GetProductionUpdateStatus(string version) {
-            return base.Channel.GetProductionUpdateStatus(version);
+            return Helper.WithoutSyncContext(() => Channel.GetProductionUpdateStatus(version));
         }
         
         public bool IsCurrentVersionFree(string RegistrationCode) {
-            return base.Channel.IsCurrentVersionFree(RegistrationCode);
+            return Helper.WithoutSyncContext(() => Channel.IsCurrentVersionFree(RegistrationCode));
         }
     }
 }
