@@ -128,8 +128,9 @@ namespace ZensaZa.App
             txtContent.Rtf = contnet;
             this.helpId = helpId;
 
-            // One spare line is added so the last line is not clipped.
-            int linesNeeded = txtContent.GetLineFromCharIndex(txtContent.TextLength) + 2;
+            // One spare line is added so the last line is not clipped. Reading Handle creates the
+            // box, which lays the text out in its wrapped lines before they are counted.
+            int linesNeeded = (txtContent.Handle == IntPtr.Zero ? 0 : txtContent.GetLineFromCharIndex(txtContent.TextLength)) + 2;
             int currentHeight = txtContent.Height;
             using (Graphics g = this.CreateGraphics())
             {
