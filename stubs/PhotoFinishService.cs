@@ -79,8 +79,9 @@ namespace ZensaZa.Stubs
             var folder = Program.Arg(args, "--prints", Path.Combine(Path.GetTempPath(), "ZensaZaPrints"));
             var port = Program.Arg(args, "--print-port", "8732");
             // Prints come as JPEGs inside the SOAP message, so the limits are those of the
-            // program's binding (App.config).
-            var binding = new BasicHttpBinding { MaxReceivedMessageSize = 67108864, MaxBufferSize = 67108864 };
+            // program's binding (App.config); exact host name matching keeps the listener on
+            // 127.0.0.1.
+            var binding = new BasicHttpBinding { MaxReceivedMessageSize = 67108864, MaxBufferSize = 67108864, HostNameComparisonMode = HostNameComparisonMode.Exact };
             binding.ReaderQuotas.MaxArrayLength = 67108864;
             host = new ServiceHost(new PhotoFinishService(folder));
             host.AddServiceEndpoint(typeof(IPhotoFinishProcessing), binding, "http://127.0.0.1:" + port + "/PhotoFinishProcessing");

@@ -61,7 +61,9 @@ namespace ZensaZa.Stubs
             var version = Version.Parse(Program.Arg(args, "--version", "1.0.0.0"));
             var port = Program.Arg(args, "--version-port", "8731");
             host = new ServiceHost(new VersionService(version));
-            host.AddServiceEndpoint(typeof(IVersionManager), new BasicHttpBinding(), "http://127.0.0.1:" + port + "/VersionManager");
+            // Exact host name matching keeps the listener on 127.0.0.1 rather than every address.
+            var binding = new BasicHttpBinding { HostNameComparisonMode = HostNameComparisonMode.Exact };
+            host.AddServiceEndpoint(typeof(IVersionManager), binding, "http://127.0.0.1:" + port + "/VersionManager");
             host.Open();
         }
 
