@@ -18,7 +18,10 @@ namespace ZensaZa.Tests
     /// <summary>
     /// The exports of a processed 3x3 mosaic of a 90x60 target, run through each export control
     /// (or ExportOptions' XML builder) as a trial user, with the sliders at their start values.
+    /// In the program-settings collection: they set the registration and, like the print tests,
+    /// answer message boxes from a timer, which Mono's Windows Forms cannot run on two threads at once.
     /// </summary>
+    [Collection("Program settings")]
     public class ExportTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "zz-exp-" + Guid.NewGuid().ToString("N"));
