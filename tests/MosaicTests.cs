@@ -10,6 +10,10 @@ using ZensaZa.App;
 using ZensaZa.App.Processing;
 using ZensaZa.Cache;
 
+// Mono's Windows Forms and its font code are not thread-safe, so test classes that build forms
+// must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ZensaZa.Tests
 {
     /// <summary>The library scan, analysis, matching and project jobs as MainForm joins them.</summary>
