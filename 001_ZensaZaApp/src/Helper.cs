@@ -484,6 +484,9 @@ namespace ZensaZa.App
                     Properties.Settings.Default.FocusColor = (Color)GetPreviousSettings<Color>("FocusColor", Color.Black);
                     Properties.Settings.Default.DefaultEmailAddress = (string)GetPreviousSettings<string>("DefaultEmailAddress", "");
                     Properties.Settings.Default.ReuseUploadAddress = (bool)GetPreviousSettings<bool>("ReuseUploadAddress", false);
+                    // Mono saves a setting that was never assigned as an empty value, which reads back
+                    // as 1/1/0001 and showed the registration reminder on the first start.
+                    Properties.Settings.Default.LastRegReminder = (DateTime)GetPreviousSettings<DateTime>("LastRegReminder", new DateTime(1900, 1, 1));
 
                     Properties.Settings.Default.Save();
                 }

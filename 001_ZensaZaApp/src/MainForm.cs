@@ -1214,6 +1214,9 @@ namespace ZensaZa.App {
             }
             catch (AbortRequestException) {}
             catch {}
+            // Windows destroys the progress window when this thread ends; Mono keeps it open with
+            // no thread left to serve it, so it is closed here.
+            imageProcessForm.Close();
 
             if (InvokeRequired) {
                 Invoke((MethodInvoker)SetProcessingCompleteButtons);
@@ -1258,6 +1261,8 @@ namespace ZensaZa.App {
             }
             catch(AbortRequestException) {}
             catch { }
+            // As in ProcessImage: Mono keeps the progress window open after this thread ends.
+            imageRestoreForm.Close();
 
             if (InvokeRequired) {
                 Invoke((MethodInvoker)SetProcessingCompleteButtons);
@@ -1722,6 +1727,8 @@ namespace ZensaZa.App {
                 return;
             }
 
+            // A new load replaces the field before this one's abort is handled.
+            var loaderForm = libraryLoaderForm;
             try {
                 threadAbortLibraryLoad = new ThreadAbort();
                 libraryLoaderForm.Left = currentScreen.WorkingArea.Left + currentScreen.WorkingArea.Width - (libraryLoaderForm.Width + 24);
@@ -1753,6 +1760,8 @@ namespace ZensaZa.App {
                 if (abortException.ImageCache != null) {
                     Helper.SaveImageCache(abortException.ImageCache, abortException.LibraryFolder);
                 }
+                // Windows destroys the loader window when this thread ends; Mono keeps it open.
+                loaderForm.Close();
             }
             catch { }
         }

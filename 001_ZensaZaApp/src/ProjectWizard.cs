@@ -50,7 +50,11 @@ namespace ZensaZa.App
             cboProcessType.Items.AddRange(Properties.Resources.cap_ProcessPattern.Split(','));
 
             this.mainForm = mainForm;
-            this.Size = new Size(562, 700);
+            // Mono's default font is larger than the designer's (6x13), so InitializeComponent
+            // scaled the layout up; the panels set below are scaled alike (by 1 on Windows) and
+            // the form holds the scaled buttons with the designer's 12 pixel gap.
+            SizeF scale = new SizeF(CurrentAutoScaleDimensions.Width / 6F, CurrentAutoScaleDimensions.Height / 13F);
+            this.ClientSize = new Size(btnCancel.Right + 12, btnCancel.Bottom + 12);
             project = new Project(Properties.Settings.Default.SourceFolder);
 
             lblImageName.Text = "";
@@ -95,8 +99,8 @@ namespace ZensaZa.App
             // Taken from the designer size before LoadImage resizes picMain; it is the bound for
             // every later image.
             maxPicSize = picMain.Size;
-            Point panelLocation = new Point(12, 36);
-            Size panelSize = new Size(536, 649);
+            Point panelLocation = Point.Round(new PointF(12 * scale.Width, 36 * scale.Height));
+            Size panelSize = Size.Round(new SizeF(536 * scale.Width, 649 * scale.Height));
 
             #region ### Default Values ###
 
