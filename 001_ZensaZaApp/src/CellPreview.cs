@@ -159,8 +159,8 @@ namespace ZensaZa.App
             Single aspectRatio = BitmapProcessor.GetAspectRatio(previewImage.Size);
 
             // When the picture's orientation differs from the requested one, the ratio is inverted
-            // to size the window for that orientation.
-            if (orientationType != ImageOrientationType.Squared && BitmapProcessor.GetOrientation(previewImage.Size) != orientationType)
+            // to size the window for that orientation; Original keeps the picture's own.
+            if (orientationType != ImageOrientationType.Squared && orientationType != ImageOrientationType.Original && BitmapProcessor.GetOrientation(previewImage.Size) != orientationType)
             {
                 aspectRatio = (1f / aspectRatio);
             }

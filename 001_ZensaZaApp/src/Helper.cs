@@ -528,7 +528,7 @@ namespace ZensaZa.App
                 return cd.Color;
             }
 
-            return Color.Empty;
+            return initColor;
         }
 
         internal static List<Addin> GetAddins(ref bool errors)

@@ -864,8 +864,7 @@ namespace ZensaZa.App {
                 if (imageLoaded) {
                     // Orientation filters apply only when no 90 degree rotation is allowed. A
                     // rotated image can fill a cell of either orientation.
-                    var forceNotRotatable = ((project.RotateFlipMethodType == RotateFlipMethodType.None) ||
-                                             (project.RotateFlipMethodType == RotateFlipMethodType.Mirror));
+                    var forceNotRotatable = (project.RotateFlipMethodType & ~(RotateFlipMethodType.None | RotateFlipMethodType.Mirror)) == 0;
                     imagesAvailable = GetAvailableImagesCount(forceNotRotatable);
                     lblMatchingImages.Text = imagesAvailable.ToString();
                 }

@@ -111,7 +111,7 @@ namespace ZensaZa.Flickr.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Importar.
+        ///   Looks up a localized string similar to Import.
         /// </summary>
         internal static string cap_Import {
             get {
