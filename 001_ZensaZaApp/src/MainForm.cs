@@ -864,8 +864,7 @@ namespace ZensaZa.App {
                 if (imageLoaded) {
                     // Orientation filters apply only when no 90 degree rotation is allowed. A
                     // rotated image can fill a cell of either orientation.
-                    var forceNotRotatable = ((project.RotateFlipMethodType == RotateFlipMethodType.None) ||
-                                             (project.RotateFlipMethodType == RotateFlipMethodType.Mirror));
+                    var forceNotRotatable = (project.RotateFlipMethodType & ~(RotateFlipMethodType.None | RotateFlipMethodType.Mirror)) == 0;
                     imagesAvailable = GetAvailableImagesCount(forceNotRotatable);
                     lblMatchingImages.Text = imagesAvailable.ToString();
                 }
@@ -1214,6 +1213,9 @@ namespace ZensaZa.App {
             }
             catch (AbortRequestException) {}
             catch {}
+            // Windows destroys the progress window when this thread ends; Mono keeps it open with
+            // no thread left to serve it, so it is closed here.
+            imageProcessForm.Close();
 
             if (InvokeRequired) {
                 Invoke((MethodInvoker)SetProcessingCompleteButtons);
@@ -1258,6 +1260,8 @@ namespace ZensaZa.App {
             }
             catch(AbortRequestException) {}
             catch { }
+            // As in ProcessImage: Mono keeps the progress window open after this thread ends.
+            imageRestoreForm.Close();
 
             if (InvokeRequired) {
                 Invoke((MethodInvoker)SetProcessingCompleteButtons);
@@ -1722,6 +1726,8 @@ namespace ZensaZa.App {
                 return;
             }
 
+            // A new load replaces the field before this one's abort is handled.
+            var loaderForm = libraryLoaderForm;
             try {
                 threadAbortLibraryLoad = new ThreadAbort();
                 libraryLoaderForm.Left = currentScreen.WorkingArea.Left + currentScreen.WorkingArea.Width - (libraryLoaderForm.Width + 24);
@@ -1753,6 +1759,8 @@ namespace ZensaZa.App {
                 if (abortException.ImageCache != null) {
                     Helper.SaveImageCache(abortException.ImageCache, abortException.LibraryFolder);
                 }
+                // Windows destroys the loader window when this thread ends; Mono keeps it open.
+                loaderForm.Close();
             }
             catch { }
         }
