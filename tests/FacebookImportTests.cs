@@ -108,6 +108,16 @@ namespace ZensaZa.Tests
             }
         }
 
+        [Fact]
+        public void SettingsOfferTheFolderTheImportWritesToByDefault()
+        {
+            ZensaZa.Facebook.Properties.Settings.Default.CacheFolder = "";
+            using (var dialog = new SettingsForm())
+            {
+                Assert.Equal(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures), "Download", "Facebook"), dialog.CachePath);
+            }
+        }
+
         private void MakeAlbum(string user, string album, int count)
         {
             string folder = Directory.CreateDirectory(Path.Combine(photos, user, album)).FullName;

@@ -22,6 +22,9 @@ namespace ZensaZa.App
             Application.SetCompatibleTextRenderingDefault(false);
 
             Helper.CopyOldSettings();
+            // Mono's forms post BackgroundWorker events to the thread that made the first forms
+            // synchronization context; made here, before the splash thread, that is this one.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             StartShowSplash();
             FeaturesControl.VerifyRegistration();
 

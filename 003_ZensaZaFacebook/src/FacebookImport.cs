@@ -401,6 +401,8 @@ namespace ZensaZa.Facebook
             settings.DownloadImageTimeout = dialog.DownloadImageTimeout;
             settings.ApplicationKey = dialog.ApplicationKey;
             settings.ApplicationCode = dialog.ApplicationCode;
+            // Mono saves a string setting still at its default as empty; set, it is saved as it is.
+            settings.GraphApiAddress = settings.GraphApiAddress;
             settings.Save();
             if (reconnect && !bwDownload.IsBusy) ConnectAndShow();
         }

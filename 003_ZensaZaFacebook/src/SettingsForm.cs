@@ -47,7 +47,7 @@ namespace ZensaZa.Facebook
             Helper.SetCaptions(this);
 
             cacheFolder = Properties.Settings.Default.CacheFolder;
-            if (string.IsNullOrEmpty(cacheFolder)) cacheFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures), @"Download\Facebook");
+            if (string.IsNullOrEmpty(cacheFolder)) cacheFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures), "Download", "Facebook");
 
             // Only the display is shortened; cacheFolder keeps the full path that CachePath
             // returns.
