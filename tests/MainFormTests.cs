@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZensaZa.App;
+using ZensaZa.App.Properties;
+using ZensaZa.Cache;
+
+namespace ZensaZa.Tests
+{
+    /// <summary>The main window as Program builds it. Its dialogs come on Shown, so it is never shown here.</summary>
+    public class MainFormTests
+    {
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                yield return control;
+                foreach (var child in AllControls(control)) yield return child;
+            }
+        }
+
+        private static IEnumerable<ToolStripItem> AllItems(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                yield return item;
+                var dropDown = item as ToolStripDropDownItem;
+                if (dropDown != null)
+                    foreach (var child in AllItems(dropDown.DropDownItems)) yield return child;
+            }
+        }
+
+        /// <summary>As Program does; the registration reminder and the update check are not due, so
+        /// the constructor opens no dialog whatever an earlier run left in the settings.</summary>
+        internal static MainForm BuildMainForm()
+        {
+            Helper.CopyOldSettings();
+            Settings.Default.LastRegReminder = DateTime.Today;
+            Settings.Default.NextUpdateDate = DateTime.Today.AddDays(14);
+            FeaturesControl.VerifyRegistration();
+            return new MainForm();
+        }
+
+        [Fact]
+        public void MainWindowIsBuiltWithItsCaptionsFromResources()
+        {
+            using (var form = BuildMainForm())
+            {
+                Assert.Equal(Resources.msg_ZensaZa + " [" + Resources.cap_NewProject + "]", form.Text);
+                Assert.Equal(Resources.ResourceManager.GetString("mnu_mnuFile"), form.MainMenuStrip.Items["mnuFile"].Text);
+
+                // A menu strip's own text is never drawn. The cell menus are no child controls.
+                var controls = AllControls(form).Where(c => !(c is MenuStrip)).ToList();
+                var popups = typeof(MainForm).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(ContextMenuStrip)).Select(f => (ContextMenuStrip)f.GetValue(form));
+                var items = popups.SelectMany(m => AllItems(m.Items)).Concat(AllItems(form.MainMenuStrip.Items)).ToList();
+                Assert.NotEmpty(items);
+                Assert.DoesNotContain(controls, c => c.Text == "...");
+                Assert.DoesNotContain(items, i => i.Text == "...");
+            }
+        }
+
+        /// <summary>With only the original and mirrored placements (the default) a portrait picture
+        /// cannot fill a landscape cell, so it is not counted as available.</summary>
+        [Fact]
+        public void AvailableCountLeavesOutOtherOrientationsWithoutRotation()
+        {
+            using (var form = BuildMainForm())
+            {
+                var library = new List<CacheItem>
+                {
+                    new CacheItem { FileName = "a.jpg", Size = new Size(480, 360), Orientation = ImageOrientationType.Landscape },
+                    new CacheItem { FileName = "b.jpg", Size = new Size(360, 480), Orientation = ImageOrientationType.Portrait },
+                };
+                var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(MainForm).GetField("libraryImages", flags).SetValue(form, library);
+                typeof(MainForm).GetField("imageLoaded", flags).SetValue(form, true);
+                typeof(MainForm).GetField("imageWidth", flags).SetValue(form, 800f);
+                typeof(MainForm).GetField("imageHeight", flags).SetValue(form, 600f);
+                typeof(MainForm).GetField("orientation", flags).SetValue(form, ImageOrientationType.Landscape);
+                typeof(MainForm).GetMethod("ApplySettingsToForm", flags).Invoke(form, null);
+
+                Assert.Equal("1", form.Controls.Find("lblMatchingImages", true)[0].Text);
+            }
+        }
+
+        /// <summary>Mono draws the wizard in a larger font than the designer's; its buttons stay on the form.</summary>
+        [Fact]
+        public void WizardButtonsLieInsideTheWizard()
+        {
+            using (var form = BuildMainForm())
+            using (var wizard = new ProjectWizard(form))
+            {
+                foreach (var name in new[] { "btnBack", "btnNext", "btnCancel" })
+                    Assert.True(wizard.ClientRectangle.Contains(wizard.Controls[name].Bounds), name);
+            }
+        }
+
+        [Fact]
+        public void ViewOriginalKeepsThePicturesOrientation()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "zz-cell-" + Guid.NewGuid().ToString("N") + ".jpg");
+            MosaicTests.MakeJpeg(file, 480, 360, Color.Teal);
+            try
+            {
+                using (var preview = new CellPreview(file, Point.Empty, ImageOrientationType.Original, RotateFlipMethodType.None))
+                    Assert.True(preview.Width > preview.Height);
+            }
+            finally { try { File.Delete(file); } catch { } }
+        }
+
+        /// <summary>MainForm lists an add-in under Image > Import when its category is "import".</summary>
+        [Fact]
+        public void ImportAddinsGiveTheImportCategory()
+        {
+            Assert.Equal("import", new ZensaZa.Facebook.Manager().AddinCategory().ToLower());
+            Assert.Equal("import", new ZensaZa.Flickr.Manager().AddinCategory().ToLower());
+        }
+    }
+}
