@@ -298,7 +298,7 @@ namespace ZensaZa.App
             }
         }
 
-        string CreateZensaZaXml()
+        internal string CreateZensaZaXml()
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendFormat("<ZensaZaExport Version=\"1.0\">\r\n");
@@ -353,6 +353,8 @@ namespace ZensaZa.App
                         log.Source = System.Reflection.Assembly.GetExecutingAssembly().ToString();
                         log.WriteEntry(ex.ToString(), EventLogEntryType.Error);
 
+                        // The previous format's control is still held; Export must not run it.
+                        btnExport.Enabled = false;
                         return;
                     }
                     break;
