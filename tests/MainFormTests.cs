@@ -13,6 +13,7 @@ using ZensaZa.Cache;
 namespace ZensaZa.Tests
 {
     /// <summary>The main window as Program builds it. Its dialogs come on Shown, so it is never shown here.</summary>
+    [Collection("Program settings")]
     public class MainFormTests
     {
         private static IEnumerable<Control> AllControls(Control parent)
