@@ -7,8 +7,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -259,35 +257,13 @@ namespace ZensaZa.Stubs
                 return;
             }
 
-            using (var image = Image.FromFile(photo.Path))
-            {
-                var scaled = ScaledSize(image.Size, size);
-                using (var bitmap = new Bitmap(scaled.Width, scaled.Height))
-                using (var stream = new MemoryStream())
-                {
-                    using (var g = Graphics.FromImage(bitmap))
-                    {
-                        g.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                        g.DrawImage(image, 0, 0, scaled.Width, scaled.Height);
-                    }
-                    bitmap.Save(stream, ImageFormat.Jpeg);
-                    Send(context, "image/jpeg", stream.ToArray());
-                }
-            }
+            Send(context, "image/jpeg", Program.ScaledJpeg(photo.Path, size));
         }
 
         private static Size ScaledSize(string path, int longestSide)
         {
             using (var image = Image.FromFile(path))
-                return ScaledSize(image.Size, longestSide);
-        }
-
-        /// <summary>The size with the longest side given, never larger than the photo.</summary>
-        private static Size ScaledSize(Size size, int longestSide)
-        {
-            int longest = Math.Max(size.Width, size.Height);
-            if (longestSide == 0 || longestSide >= longest) return size;
-            return new Size(Math.Max(1, size.Width * longestSide / longest), Math.Max(1, size.Height * longestSide / longest));
+                return Program.ScaledSize(image.Size, longestSide);
         }
         #endregion
 

@@ -8,8 +8,6 @@
 // the friends. Thumbnails it scales itself. Listens on http://127.0.0.1:8733/ (--graph-port).
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -125,7 +123,7 @@ namespace ZensaZa.Stubs
                     Node photo;
                     if (name.Length > 2 && byId.TryGetValue(name.Substring(0, name.Length - 2), out photo) && photo.Owner != null && photo.Owner.Owner != null)
                     {
-                        Send(context, 200, "image/jpeg", name.EndsWith("_s") ? Thumbnail(photo.Path) : File.ReadAllBytes(photo.Path));
+                        Send(context, 200, "image/jpeg", name.EndsWith("_s") ? Program.ScaledJpeg(photo.Path, ThumbnailSize) : File.ReadAllBytes(photo.Path));
                         return;
                     }
                     SendError(context, 404, "GraphMethodException", 100, "Unsupported get request.");
@@ -215,21 +213,6 @@ namespace ZensaZa.Stubs
         private static string GraphTime(DateTime utc)
         {
             return utc.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "+0000";
-        }
-
-        /// <summary>The image scaled to fit ThumbnailSize square, as a JPEG.</summary>
-        private static byte[] Thumbnail(string path)
-        {
-            using (Image image = Image.FromFile(path))
-            {
-                float scale = Math.Min(1f, (float)ThumbnailSize / Math.Max(image.Width, image.Height));
-                using (Bitmap thumbnail = new Bitmap(image, Math.Max(1, (int)(image.Width * scale)), Math.Max(1, (int)(image.Height * scale))))
-                using (MemoryStream data = new MemoryStream())
-                {
-                    thumbnail.Save(data, ImageFormat.Jpeg);
-                    return data.ToArray();
-                }
-            }
         }
 
         private static void SendError(HttpListenerContext context, int status, string type, int code, string message)
