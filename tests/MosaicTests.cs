@@ -19,7 +19,7 @@ namespace ZensaZa.Tests
     /// <summary>The library scan, analysis, matching and project jobs as MainForm joins them.</summary>
     public class MosaicTests : IDisposable
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "zz-lib-" + Guid.NewGuid().ToString("N"));
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "ZZ-Lib-" + Guid.NewGuid().ToString("N"));
 
         public MosaicTests()
         {
@@ -70,6 +70,12 @@ namespace ZensaZa.Tests
             Assert.Equal(all[0].RgbValues[2, 3].Red, first.RgbValues[2, 3].Red);
             Assert.Equal(new Size(60, 40), first.Size);
             Assert.Equal(ImageOrientationType.Landscape, first.Orientation);
+
+            // The folder's path has capitals: the cache keys are lower case, each file keeps its own.
+            var analysed = new List<CacheItem>();
+            var again = Helper.GetImageCache(folder, 100, (item, size) => { if (item != null) analysed.Add(item); }, (relation, name) => { }, null);
+            Assert.Empty(analysed);
+            Assert.Equal(all.Select(i => i.FileName), again.Select(i => i.FileName));
 
             Assert.Equal(3, Helper.GetImageCache(folder, 3, (item, size) => { }, (relation, name) => { }, null).Count);
         }
@@ -160,6 +166,22 @@ namespace ZensaZa.Tests
 
             Assert.Equal(4, placed.Count);
             Assert.All(placed, p => Assert.Equal("img8", p.Value.FileName));
+        }
+
+        /// <summary>A 480x640 target (3:4) and 2:3 tiles have the same orientation, so with Match
+        /// orientation on and rotation allowed every tile is placed as it stands.</summary>
+        [Fact]
+        public void PortraitTargetTakesPortraitTilesUnrotated()
+        {
+            var project = new Project { MaxCopies = 16, MinDistance = 0, MinSize = 100, RotateFlipMethodType = RotateFlipMethodType.None | RotateFlipMethodType.Mirror | RotateFlipMethodType.Left | RotateFlipMethodType.Right };
+            var library = Library(4);
+            library.ForEach(i => { i.Size = new Size(200, 300); i.AspectRatio = 1.5f; i.Orientation = ImageOrientationType.Portrait; });
+            var target = new Size(480, 640);
+            var placed = Helper.LoadLocations(Grid(2), library, Helper.SquenceXY(2), new StringCollection(), BitmapProcessor.GetOrientation(target),
+                CacheItem.GetAspectRatioType(BitmapProcessor.GetAspectRatio(target)), project, null, null, null);
+
+            Assert.Equal(4, placed.Count);
+            Assert.All(placed, p => Assert.Contains(p.Value.RotateFlipMethodType, new[] { RotateFlipMethodType.None, RotateFlipMethodType.Mirror }));
         }
 
         [Fact]

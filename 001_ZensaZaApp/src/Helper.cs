@@ -94,7 +94,7 @@ namespace ZensaZa.App
             string[] keys = imageCache.Keys.ToArray();
             for (int i = 0; i < keys.Length; i++)
             {
-                if (!File.Exists(keys[i]))
+                if (!File.Exists(imageCache[keys[i]].FileName))
                 {
                     imageCache.Remove(keys[i]);
                 }
