@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -96,22 +97,26 @@ namespace ZensaZa.Tests
         {
             string page = Path.Combine(folder, "dz", "mosaic.html");
             Directory.CreateDirectory(Path.GetDirectoryName(page));
+            var ctl = new DeepZoomExport(project, new ColorMatrix(), 90, 60);
+            ((ZensaZa.Controls.TextSlider)ctl.Controls.Find("csDeepZoomSize", true)[0]).Value = 210;
+            typeof(DeepZoomExport).GetMethod("SetDeepZoomSize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctl, null);
             using (CloseMessageBoxes())
-                new DeepZoomExport(project, new ColorMatrix(), 90, 60).Export(page, new ThreadAbort());
+                ctl.Export(page, new ThreadAbort());
 
-            // 3 x 180 by 3 x 120 pixels: 3x2 tiles at level 10 (2^10 >= 540), 2x1 at level 9.
+            // 3 x 210 by 3 x 140 pixels: 3x2 tiles at level 10 (2^10 >= 630), 2x1 at level 9. The
+            // last tile row (256..420) ends with the cell starting at 280, not on the tile's edge.
             string root = Path.Combine(folder, "dz", "mosaic_files");
             var manifest = XDocument.Load(Path.Combine(root, "mm.xml")).Root;
             XNamespace dz = "http://schemas.microsoft.com/deepzoom/2008";
-            Assert.Equal("540", manifest.Element(dz + "Size").Attribute("Width").Value);
-            Assert.Equal("360", manifest.Element(dz + "Size").Attribute("Height").Value);
+            Assert.Equal("630", manifest.Element(dz + "Size").Attribute("Width").Value);
+            Assert.Equal("420", manifest.Element(dz + "Size").Attribute("Height").Value);
             Assert.Equal(new[] { "10", "9" }, Directory.GetDirectories(Path.Combine(root, "mm_files")).Select(Path.GetFileName).OrderBy(n => n));
 
             string level10 = Path.Combine(root, "mm_files", "10");
             Assert.Equal(6, Directory.GetFiles(level10).Length);
-            Assert.Equal(540, Enumerable.Range(0, 3).Sum(x => SizeOf(Path.Combine(level10, x + "_0.jpg")).Width));
-            Assert.Equal(360, Enumerable.Range(0, 2).Sum(y => SizeOf(Path.Combine(level10, "0_" + y + ".jpg")).Height));
-            Assert.Equal(new Size(14, 180), SizeOf(Path.Combine(root, "mm_files", "9", "1_0.jpg")));
+            Assert.Equal(630, Enumerable.Range(0, 3).Sum(x => SizeOf(Path.Combine(level10, x + "_0.jpg")).Width));
+            Assert.Equal(420, Enumerable.Range(0, 2).Sum(y => SizeOf(Path.Combine(level10, "0_" + y + ".jpg")).Height));
+            Assert.Equal(new Size(59, 210), SizeOf(Path.Combine(root, "mm_files", "9", "1_0.jpg")));
 
             Assert.Contains("createViewer(\"mosaic_files\")", File.ReadAllText(page));
             Assert.Contains("zensaza.xap", File.ReadAllText(Path.Combine(root, "Silverlight.js")));

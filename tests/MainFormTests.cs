@@ -115,6 +115,33 @@ namespace ZensaZa.Tests
             finally { try { File.Delete(file); } catch { } }
         }
 
+        /// <summary>Tools > Options with Recent Images cleared, then a plain OK: the list stays empty.</summary>
+        [Fact]
+        public void ClearedRecentImagesStayClearedAfterTheNextOptionsOk()
+        {
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            using (var form = BuildMainForm())
+            {
+                ((System.Collections.Specialized.StringCollection)typeof(MainForm).GetField("imageMru", flags).GetValue(form)).Add("/tmp/a.jpg");
+                foreach (var clear in new[] { true, false })
+                    using (var timer = new Timer { Interval = 100 })
+                    {
+                        timer.Tick += (s, e) => {
+                            foreach (var options in Application.OpenForms.OfType<OptionsForm>().ToList())
+                            {
+                                if (clear) typeof(OptionsForm).GetMethod("mnuResetImages_Click", flags).Invoke(options, new object[] { null, EventArgs.Empty });
+                                options.DialogResult = DialogResult.OK;
+                            }
+                        };
+                        timer.Start();
+                        typeof(MainForm).GetMethod("ShowOptionsDialog", flags).Invoke(form, new object[] { OptionsForm.OptionPageType.Misc });
+                    }
+
+                Assert.Empty((System.Collections.Specialized.StringCollection)typeof(MainForm).GetField("imageMru", flags).GetValue(form));
+                Assert.Empty(Settings.Default.ImageMru);
+            }
+        }
+
         /// <summary>MainForm lists an add-in under Image > Import when its category is "import".</summary>
         [Fact]
         public void ImportAddinsGiveTheImportCategory()

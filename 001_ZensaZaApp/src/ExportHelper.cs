@@ -155,11 +155,12 @@ namespace ZensaZa.App {
 
                     IEnumerable<KeyValuePair<Rectangle, string>> clipsInRect = clips.Where(c => rect.Contains(c.Key));
 
-                    Size sizeLast = clipsInRect.Last().Key.Size;
+                    Rectangle sizeLast = clipsInRect.Last().Key;
 
-                    // In the last column or row, the tile is only as large as the final clip.
-                    int exportCellWidth = x + 1 == sectionsTileX ? sizeLast.Width : exportWidth;
-                    int exportCellHeight = y + 1 == sectionsTileY ? sizeLast.Height : exportHeight;
+                    // In the last column or row, the tile ends at the final clip's right or bottom
+                    // edge: its offset from the tile's edge plus its size, as in CombineLevelCells.
+                    int exportCellWidth = x + 1 == sectionsTileX ? sizeLast.Width + (sizeLast.Left % exportWidth) : exportWidth;
+                    int exportCellHeight = y + 1 == sectionsTileY ? sizeLast.Height + (sizeLast.Top % exportHeight) : exportHeight;
 
                     using (Bitmap result = new Bitmap(exportCellWidth, exportCellHeight)) {
                         using (Graphics g = Graphics.FromImage(result)) {

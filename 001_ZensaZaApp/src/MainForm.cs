@@ -396,10 +396,10 @@ namespace ZensaZa.App {
 
         private void mnuPicPopupViewAsRendered_Click(object sender, EventArgs e) {
             var imageInfo = project.ImageLocation[new Point(lastX, lastY)];
-            var rect = lastFocus[0];
+            var rect = new RectangleF(lastX * cellWidth, lastY * cellHeight, cellWidth - 2, cellHeight - 2);
 
-            // The target is resized to the display size, so the outline rectangle in picMain
-            // pixels crops the matching area.
+            // The target is resized to the display size, so the clicked cell's rectangle in
+            // picMain pixels crops the matching area.
             using (var resizedImage = BitmapProcessor.ResizeImage(mainImage, picMain.Size)) {
                 using (var croppedImage = BitmapProcessor.CropImage(resizedImage, new Rectangle((int)rect.Left, (int)rect.Top, (int)rect.Width, (int)rect.Height))) {
                     var cellPreview = new CellPreview(imageInfo.FileName, popupLocation, croppedImage, transformationMatrix, project, orientation, imageInfo.RotateFlipMethodType);
@@ -2130,15 +2130,15 @@ namespace ZensaZa.App {
                 folderMru = Properties.Settings.Default.FolderMru;
 
                 if ((options.ResetModeFlags & OptionsForm.ResetModeType.Projects) == OptionsForm.ResetModeType.Projects) {
-                    projectMru = new StringCollection();
+                    Properties.Settings.Default.ProjectMru = projectMru = new StringCollection();
                     ApplyMruList(mnuFileRecentProjects, projectMru);
                 }
                 if ((options.ResetModeFlags & OptionsForm.ResetModeType.Images) == OptionsForm.ResetModeType.Images) {
-                    imageMru = new StringCollection();
+                    Properties.Settings.Default.ImageMru = imageMru = new StringCollection();
                     ApplyMruList(mnuImageRecentImages, imageMru);
                 }
                 if ((options.ResetModeFlags & OptionsForm.ResetModeType.Folders) == OptionsForm.ResetModeType.Folders) {
-                    folderMru = new StringCollection();
+                    Properties.Settings.Default.FolderMru = folderMru = new StringCollection();
                     ApplyMruList(mnuImageRecentFolders, folderMru);
                 }
 
