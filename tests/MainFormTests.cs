@@ -115,6 +115,40 @@ namespace ZensaZa.Tests
             finally { try { File.Delete(file); } catch { } }
         }
 
+        /// <summary>Library load, Process and Render as the buttons start them: each pass runs to its end
+        /// on the calling (UI) thread, its progress window closed and the form enabled again.</summary>
+        [Fact]
+        public void LoadProcessAndRenderRunToTheirEndOnTheUiThread()
+        {
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            string folder = Path.Combine(Path.GetTempPath(), "zz-ui-" + Guid.NewGuid().ToString("N"));
+            MosaicTests.MakeLibrary(Path.Combine(folder, "lib"), 16);
+            string target = MosaicTests.MakeJpeg(Path.Combine(folder, "main.jpg"), 240, 160, Color.Gray);
+            try
+            {
+                using (var form = BuildMainForm())
+                {
+                    var project = (Project)typeof(MainForm).GetField("project", flags).GetValue(form);
+                    Action<string, object[]> call = (name, args) => typeof(MainForm).GetMethod(name, flags, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(form, args);
+                    call("SetSourceFolder", new object[] { Path.Combine(folder, "lib") });
+                    Assert.Equal(16, ((List<CacheItem>)typeof(MainForm).GetField("libraryImages", flags).GetValue(form)).Count);
+                    call("SelectMainImageFile", new object[] { target });
+                    ((NumericUpDown)form.Controls.Find("nudGridSections", true)[0]).Value = 12;
+                    ((NumericUpDown)form.Controls.Find("nudMaxCopies", true)[0]).Value = 20;
+                    ((NumericUpDown)form.Controls.Find("nudMinDistance", true)[0]).Value = 1;
+                    ((ComboBox)form.Controls.Find("cboMinPicSize", true)[0]).SelectedItem = "30";
+
+                    call("StartProcessImage", new object[0]);
+                    Assert.Equal(144, project.ImageLocation.Count);
+                    Assert.True(form.Enabled);
+                    call("StartRenderImage", new object[0]);
+                    Assert.True(form.Enabled);
+                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LibraryLoader || f is ImageProcess || f is ImageRestore);
+                }
+            }
+            finally { try { Directory.Delete(folder, true); } catch { } }
+        }
+
         /// <summary>Tools > Options with Recent Images cleared, then a plain OK: the list stays empty.</summary>
         [Fact]
         public void ClearedRecentImagesStayClearedAfterTheNextOptionsOk()

@@ -6,8 +6,8 @@ namespace ZensaZa.App
 {
     /// <summary>
     /// Shows how far the library load has come: the folder reached and the number of images
-    /// found. The main form creates it, but the loader thread shows it, feeds it and closes it,
-    /// so its window normally belongs to that thread, which has no message loop of its own.
+    /// found. The main form creates, shows, feeds and closes it on the UI thread while that
+    /// thread loads, so the window's own DoEvents calls let it paint.
     /// </summary>
     internal partial class LibraryLoader : Form
     {

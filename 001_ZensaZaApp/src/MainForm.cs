@@ -86,16 +86,13 @@ namespace ZensaZa.App {
 
         // library cache laoding
         private bool loadingLibraryImages;
-        private Thread libraryImagesLoaderThread;
         private LibraryLoader libraryLoaderForm;
 
         // Process forms
         private ImageProcess imageProcessForm;
-        private Thread imageProcessingThread;
 
         // Rendering forms
         private ImageRestore imageRestoreForm;
-        private Thread imageRestoreThread;
 
         // Abort mechanisms
         private ThreadAbort threadAbortLibraryLoad;
@@ -1146,14 +1143,13 @@ namespace ZensaZa.App {
 
             currentScreen = Screen.FromControl(this);
             Enabled = false;
-            var threadStart = new ThreadStart(ProcessImage);
-            imageProcessingThread = new Thread(threadStart) {IsBackground = true, Name = "Mosaic Processing Thread"};
-            imageProcessingThread.Start();
+            ProcessImage();
         }
 
         /// <summary>
-        /// Runs on imageProcessingThread. It ends by restoring the buttons and re-enabling the form
-        /// through Invoke, whether it finished, was cancelled or failed.
+        /// Runs on the UI thread, as window and drawing work must under Mono; the DoEvents calls
+        /// of the progress window and ImageMatched keep its Cancel working. It ends by restoring
+        /// the buttons and re-enabling the form, whether it finished, was cancelled or failed.
         /// </summary>
         private void ProcessImage() {
             try {
@@ -1213,8 +1209,7 @@ namespace ZensaZa.App {
             }
             catch (AbortRequestException) {}
             catch {}
-            // Windows destroys the progress window when this thread ends; Mono keeps it open with
-            // no thread left to serve it, so it is closed here.
+            // The progress window belongs to the UI thread, so it is closed when the pass ends.
             imageProcessForm.Close();
 
             if (InvokeRequired) {
@@ -1230,14 +1225,12 @@ namespace ZensaZa.App {
         private void StartRenderImage() {
             currentScreen = Screen.FromControl(this);
             Enabled = false;
-            var threadStart = new ThreadStart(RenderImage);
-            imageRestoreThread = new Thread(threadStart) { IsBackground = true, Name = "Mosaic Rederer Thread" };
-            imageRestoreThread.Start();
+            RenderImage();
         }
 
         /// <summary>
-        /// Runs on imageRestoreThread. It repaints the mosaic from the stored ImageLocation map,
-        /// without matching again, and checks for cancel after each cell.
+        /// Runs on the UI thread, as ProcessImage does. It repaints the mosaic from the stored
+        /// ImageLocation map, without matching again, and checks for cancel after each cell.
         /// </summary>
         private void RenderImage () {
             try {
@@ -1260,7 +1253,7 @@ namespace ZensaZa.App {
             }
             catch(AbortRequestException) {}
             catch { }
-            // As in ProcessImage: Mono keeps the progress window open after this thread ends.
+            // As in ProcessImage, the progress window is closed when the pass ends.
             imageRestoreForm.Close();
 
             if (InvokeRequired) {
@@ -1277,8 +1270,8 @@ namespace ZensaZa.App {
 
         /// <summary>
         /// Called when the user cancels processing. The shared graphics is released and the plain
-        /// grid view restored before the worker is told to stop. The worker notices at its next
-        /// check of the abort object.
+        /// grid view restored before the pass is told to stop. The pass notices at its next
+        /// check of the abort object, once the DoEvents call that ran this handler returns.
         /// </summary>
         private void imageProcessForm_CancelRequest(object sender, EventArgs e) {
             if (graphics != null) {
@@ -1298,7 +1291,7 @@ namespace ZensaZa.App {
         }
 
         /// <summary>
-        /// Same as the processing cancel, for rendering. The worker checks AbortPending after each
+        /// Same as the processing cancel, for rendering. The pass checks AbortPending after each
         /// cell it draws.
         /// </summary>
         private void imageRestoreForm_CancelRequest(object sender, EventArgs e) {
@@ -1357,11 +1350,11 @@ namespace ZensaZa.App {
                     }
                 }
             }
-            // One extra pixel on each side covers the rounding of fractional cell positions.
-            var cellArea = new Rectangle((int)(x * cellWidth) - 1, (int)(y * cellHeight) - 1, (int)(cellWidth) + 2, (int)(cellHeight) + 2);
-            picMain.Invalidate(cellArea);
-            // Lets the invalidated cell paint now, so the mosaic builds up visibly while the
-            // worker runs.
+            // The whole picture is invalidated: the pass paints after every cell, and under Mono
+            // each invalidated part leaves a 1-pixel frame in the double buffer's invalid region,
+            // which makes every later cell slower (a 60x60 random pass took ten times as long).
+            picMain.Invalidate();
+            // Lets the cell paint now, so the mosaic builds up visibly while the pass runs.
             Application.DoEvents();
         }
 
@@ -1707,18 +1700,15 @@ namespace ZensaZa.App {
             var loading = Properties.Resources.cap_Loading;
             lblMatchingImages.Text = loading;
             lblTotalImages.Text = loading;
-            // Let the "loading" captions paint before the worker thread starts.
+            // Let the "loading" captions paint before the load starts.
             Application.DoEvents();
-            // Capture the screen on the UI thread. The worker uses it to place the loader window
-            // 24 pixels in from the bottom right corner of the working area.
+            // The loader window is placed 24 pixels in from the bottom right corner of the working
+            // area.
             currentScreen = Screen.FromControl(this);
-            var threadStart = new ThreadStart(LoadSourceImages);
-            
-            // Unlike the process and render threads, this one is not marked as background, so the
-            // process keeps running until the load finishes or is aborted.
-            libraryImagesLoaderThread = new Thread(threadStart){Name = "Source Image Loader"};
-            libraryImagesLoaderThread.Start();
-            
+            // The load runs on the UI thread, as window and drawing work must under Mono; the
+            // loader window's DoEvents calls keep the program answering, so a new load or closing
+            // the program can abort it.
+            LoadSourceImages();
         }
 
         private void LoadSourceImages() {
@@ -1759,7 +1749,7 @@ namespace ZensaZa.App {
                 if (abortException.ImageCache != null) {
                     Helper.SaveImageCache(abortException.ImageCache, abortException.LibraryFolder);
                 }
-                // Windows destroys the loader window when this thread ends; Mono keeps it open.
+                // The aborted load's window is closed here; it belongs to the UI thread.
                 loaderForm.Close();
             }
             catch { }
