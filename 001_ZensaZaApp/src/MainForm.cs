@@ -1751,6 +1751,12 @@ namespace ZensaZa.App {
                 }
                 // The aborted load's window is closed here; it belongs to the UI thread.
                 loaderForm.Close();
+                // Closing the program aborts the load from inside its DoEvents; under Mono the
+                // message loop then waits for a quit message that never comes, so the program ends
+                // here, its settings already saved.
+                if (IsDisposed) {
+                    Environment.Exit(0);
+                }
             }
             catch { }
         }
