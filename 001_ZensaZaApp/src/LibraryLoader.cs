@@ -34,11 +34,6 @@ namespace ZensaZa.App
         /// </summary>
         internal void NewCacheItem(CacheItem cacheItem, int cacheSize)
         {
-            if (InvokeRequired)
-            {
-                Invoke(new NewCacheItem(NewCacheItem), cacheItem, cacheSize);
-                return;
-            }
             if (IsDisposed)
             {
                 return;
@@ -61,11 +56,6 @@ namespace ZensaZa.App
         /// </summary>
         internal void CacheFolderAction(string relation, string folderName)
         {
-            if (InvokeRequired)
-            {
-                Invoke(new CacheFolderAction(CacheFolderAction), relation, folderName);
-                return;
-            }
             if (IsDisposed)
             {
                 return;

@@ -995,10 +995,6 @@ namespace ZensaZa.App {
             DrawImage(true, false);
         }
 
-        private void SetProjectDirtyFlagOn() {
-            SetProjectDirtyFlag(true);
-        }
-
         /// <summary>
         /// The window title shows the project name in brackets, with an asterisk while there are
         /// unsaved changes. Save is enabled only while dirty.
@@ -1212,13 +1208,8 @@ namespace ZensaZa.App {
             // The progress window belongs to the UI thread, so it is closed when the pass ends.
             imageProcessForm.Close();
 
-            if (InvokeRequired) {
-                Invoke((MethodInvoker)SetProcessingCompleteButtons);
-                // Processing changes the project's stored locations, so it is marked for saving.
-                Invoke((MethodInvoker)SetProjectDirtyFlagOn);
-                return;
-            }
             SetProcessingCompleteButtons();
+            // Processing changes the project's stored locations, so it is marked for saving.
             SetProjectDirtyFlag(true);
         }
 
@@ -1256,10 +1247,6 @@ namespace ZensaZa.App {
             // As in ProcessImage, the progress window is closed when the pass ends.
             imageRestoreForm.Close();
 
-            if (InvokeRequired) {
-                Invoke((MethodInvoker)SetProcessingCompleteButtons);
-                return;
-            }
             SetProcessingCompleteButtons();
         }
 
@@ -1278,12 +1265,7 @@ namespace ZensaZa.App {
                 graphics.Dispose();
             }
             graphics = null;
-            if (InvokeRequired) {
-                Invoke((MethodInvoker)SetProcessingCompleteButtons);
-            }
-            else {
-                SetProcessingCompleteButtons();
-            }
+            SetProcessingCompleteButtons();
             DrawImage(true, false);
             if (threadAbortProcess != null) {
                 threadAbortProcess.Abort();
@@ -1729,20 +1711,8 @@ namespace ZensaZa.App {
                 // Clear the flag before refreshing the UI. ApplySettingsToForm and
                 // SetWorkSpaceState only count images and enable Process when no load is pending.
                 loadingLibraryImages = false;
-                if (InvokeRequired) {
-                    try {
-                        // Invoke can fail if the form is closing while the load ends. Such a
-                        // failure is ignored.
-                        Invoke((MethodInvoker)ApplySettingsToForm);
-                        Invoke((MethodInvoker)SetWorkSpaceState);
-                    }
-                    catch {
-                    }
-                }
-                else {
-                    ApplySettingsToForm();
-                    SetWorkSpaceState();
-                }
+                ApplySettingsToForm();
+                SetWorkSpaceState();
                 loadingLibraryImages = false;
             }
             catch (AbortRequestException abortException) {
