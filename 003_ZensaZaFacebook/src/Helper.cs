@@ -21,13 +21,13 @@ namespace ZensaZa.Facebook
             // one.
             ToolTip ttControl = new ToolTip();
             ttControl.IsBalloon = true;
-            ttControl.ReshowDelay = 100;
             ttControl.UseAnimation = true;
             ttControl.UseFading = true;
             ttControl.ShowAlways = true;
             ttControl.AutomaticDelay = 3000;
             // Must follow AutomaticDelay, because setting AutomaticDelay resets InitialDelay,
             // AutoPopDelay and ReshowDelay.
+            ttControl.ReshowDelay = 100;
             ttControl.InitialDelay = 25;
             SetToolTips(ctl, ttControl);
         }

@@ -31,13 +31,15 @@ namespace ZensaZa.Facebook
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                     return ZensaZa.App.ImportResultType.Fail;
 
-            FacebookImport Import = new FacebookImport(capacity);
-            // Blocks until the form closes, so ImportedImages holds its final value.
-            Import.ShowDialog();
-            if (Import.ImportedImages)
-                return ZensaZa.App.ImportResultType.Success;
-            else
-                return ZensaZa.App.ImportResultType.Fail;
+            using (FacebookImport Import = new FacebookImport(capacity))
+            {
+                // Blocks until the form closes, so ImportedImages holds its final value.
+                Import.ShowDialog();
+                if (Import.ImportedImages)
+                    return ZensaZa.App.ImportResultType.Success;
+                else
+                    return ZensaZa.App.ImportResultType.Fail;
+            }
         }
 
         public string GetLastImportPath()

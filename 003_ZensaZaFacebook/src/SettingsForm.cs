@@ -65,15 +65,16 @@ namespace ZensaZa.Facebook
         #region Buttons Events
         private void btnCacheFolder_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog dialog = new FolderBrowserDialog();
-
-            dialog.Description = Properties.Resources.cap_SelectDownloadFolder;
-            dialog.SelectedPath = cacheFolder;
-
-            if (dialog.ShowDialog() == DialogResult.OK)
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
             {
-                cacheFolder = dialog.SelectedPath;
-                txtCacheFolder.Text = GetShortenedFileName(cacheFolder, txtCacheFolder, '\\');
+                dialog.Description = Properties.Resources.cap_SelectDownloadFolder;
+                dialog.SelectedPath = cacheFolder;
+
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    cacheFolder = dialog.SelectedPath;
+                    txtCacheFolder.Text = GetShortenedFileName(cacheFolder, txtCacheFolder, '\\');
+                }
             }
         }
         #endregion
@@ -178,8 +179,8 @@ namespace ZensaZa.Facebook
             // Reading Handle creates the window handle if it does not exist yet, so this also
             // works from the constructor.
             using (Graphics g = Graphics.FromHwnd(dest.Handle))
+            using (Font font = new Font(dest.Font, dest.Font.Style))
             {
-                Font font = new Font(dest.Font, dest.Font.Style);
                 width = g.MeasureString(str, font).ToSize().Width;
             }
 

@@ -11,13 +11,13 @@ namespace ZensaZa.Flickr
             // One ToolTip serves the whole control tree.
             var tt = new ToolTip();
             tt.IsBalloon = true;
-            tt.ReshowDelay = 100;
             tt.UseAnimation = true;
             tt.UseFading = true;
             tt.ShowAlways = true;
             tt.AutomaticDelay = 3000;
-            // AutomaticDelay resets the other delays, so InitialDelay must be set after it: 3000
-            // gives a 30000 ms AutoPopDelay, then InitialDelay drops from 3000 to 25.
+            // AutomaticDelay resets the other delays, so ReshowDelay and InitialDelay must be set
+            // after it: 3000 gives a 30000 ms AutoPopDelay, then InitialDelay drops from 3000 to 25.
+            tt.ReshowDelay = 100;
             tt.InitialDelay = 25;
             Helper.SetToolTips(ctl, tt);
         }

@@ -41,15 +41,17 @@ namespace ZensaZa.Flickr
                 return ImportResultType.Cancel;
 
 
-            FlickrImportForm f = new FlickrImportForm(capacity);
-            f.ShowDialog();
+            using (FlickrImportForm f = new FlickrImportForm(capacity))
+            {
+                f.ShowDialog();
 
-            // Closing the dialog reports Cancelled unless the form flagged that images were
-            // imported, so the dialog result itself is not consulted.
-            if (f.ImportedImages)
-                return ImportResultType.Success;
-            else
-                return ImportResultType.Cancel;
+                // Closing the dialog reports Cancelled unless the form flagged that images were
+                // imported, so the dialog result itself is not consulted.
+                if (f.ImportedImages)
+                    return ImportResultType.Success;
+                else
+                    return ImportResultType.Cancel;
+            }
         }
 
         /// <summary>
