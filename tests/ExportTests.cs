@@ -53,7 +53,7 @@ namespace ZensaZa.Tests
         }
 
         /// <summary>Closes the message boxes an export shows at its end, answering none with Yes.</summary>
-        private static Timer CloseMessageBoxes()
+        internal static Timer CloseMessageBoxes()
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) => {
@@ -74,6 +74,8 @@ namespace ZensaZa.Tests
         {
             string file = Path.Combine(folder, "out", "mosaic.jpg");
             Directory.CreateDirectory(Path.GetDirectoryName(file));
+            // A cell left unfilled goes out blank.
+            project.ImageLocation.Remove(new Point(2, 2));
             using (CloseMessageBoxes())
                 new JpegExport(project, new ColorMatrix(), 90, 60).Export(file, new ThreadAbort());
 
@@ -148,11 +150,14 @@ namespace ZensaZa.Tests
         [Fact]
         public void XmlExportListsEveryPlacedFile()
         {
+            // A name with XML's own characters is written escaped.
+            project.MainImageName = Path.Combine(folder, "Tom & \"Jerry\" <1>.jpg");
             using (var options = new ExportOptions(project, new ColorMatrix(), 90, 60))
             {
                 var doc = XDocument.Parse(options.CreateZensaZaXml()).Root;
                 Assert.Equal("ZensaZaExport", doc.Name.LocalName);
                 Assert.Equal("3", doc.Element("Sections").Attribute("X").Value);
+                Assert.Equal(project.MainImageName, doc.Element("SourceFile").Element("Name").Value);
                 Assert.Equal("90", doc.Element("SourceFile").Element("Width").Value);
 
                 var files = doc.Element("Files").Elements("File").ToList();

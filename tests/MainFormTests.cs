@@ -116,7 +116,8 @@ namespace ZensaZa.Tests
         }
 
         /// <summary>Library load, Process and Render as the buttons start them: each pass runs to its end
-        /// on the calling (UI) thread, its progress window closed and the form enabled again.</summary>
+        /// on the calling (UI) thread, its progress window closed and the form enabled again; then a
+        /// project opened and a load stopped leave no processed or loading state behind.</summary>
         [Fact]
         public void LoadProcessAndRenderRunToTheirEndOnTheUiThread()
         {
@@ -144,6 +145,28 @@ namespace ZensaZa.Tests
                     call("StartRenderImage", new object[0]);
                     Assert.True(form.Enabled);
                     Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LibraryLoader || f is ImageProcess || f is ImageRestore);
+
+                    // A project saved before processing opens as not processed, on the same grid.
+                    var fresh = new Project(Path.Combine(folder, "lib")) { Name = Path.Combine(folder, "new.mwp"), MainImageName = target, GridSections = 12, MinDistance = 1 };
+                    fresh.Save();
+                    using (ExportTests.CloseMessageBoxes())
+                        Assert.True((bool)typeof(MainForm).GetMethod("LoadProject", flags, null, new[] { typeof(string) }, null).Invoke(form, new object[] { fresh.Name }));
+                    Assert.False((bool)typeof(MainForm).GetField("imageIsProcessed", flags).GetValue(form));
+
+                    // A load stopped by choosing a folder that is gone ends with it: Process waits no longer.
+                    MosaicTests.MakeLibrary(Path.Combine(folder, "lib2"), 40);
+                    using (var timer = new Timer { Interval = 1 })
+                    {
+                        timer.Tick += (s, e) => {
+                            if (!Application.OpenForms.OfType<LibraryLoader>().Any()) return;
+                            timer.Stop();
+                            call("SetSourceFolder", new object[] { Path.Combine(folder, "gone") });
+                        };
+                        timer.Start();
+                        call("SetSourceFolder", new object[] { Path.Combine(folder, "lib2") });
+                    }
+                    Assert.False((bool)typeof(MainForm).GetField("loadingLibraryImages", flags).GetValue(form));
+                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LibraryLoader);
                 }
             }
             finally { try { Directory.Delete(folder, true); } catch { } }

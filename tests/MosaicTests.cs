@@ -207,6 +207,23 @@ namespace ZensaZa.Tests
             Assert.Null(Project.Load(project.Name).ImageLocation);
         }
 
+        /// <summary>A cell takes one placement; a placement set over another moves the per-file count with it.</summary>
+        [Fact]
+        public void ImageLocationRefusesAFilledCellAndCountsReplacedPlacements()
+        {
+            var cells = new ImageLocation(4, 1, 0);
+            var a = new ImageInfo("a", 60, 40, ImageOrientationType.Landscape, 0.66f, RotateFlipMethodType.None);
+            var b = new ImageInfo("b", 60, 40, ImageOrientationType.Landscape, 0.66f, RotateFlipMethodType.None);
+            Assert.True(cells.TryAdd(new Point(0, 0), a));
+            Assert.False(cells.TryAdd(new Point(0, 0), b));
+
+            cells[new Point(1, 1)] = b;
+            cells[new Point(0, 0)] = b;
+            Assert.True(cells.TryAdd(new Point(3, 3), a));
+            Assert.True(cells.Remove(new Point(1, 1)));
+            Assert.Equal(2, cells.Count);
+        }
+
         [Fact]
         public void AddinEntryFormatRoundTripsAndDropsEmptyFields()
         {

@@ -29,6 +29,11 @@ namespace ZensaZa.App
             {
                 components.Dispose();
             }
+            // The loaded picture and the one shown belong to this form alone.
+            if (disposing && previewImage != null)
+                previewImage.Dispose();
+            if (disposing && picCellPreview.Image != null)
+                picCellPreview.Image.Dispose();
             base.Dispose(disposing);
         }
 
@@ -115,7 +120,8 @@ namespace ZensaZa.App
                 // The fill comes first so the background, border and picture paint over it.
                 if (project.SolidBackground)
                 {
-                    gfx.FillRectangle(new SolidBrush(project.BackgroundColor), 0, 0, width, height);
+                    using (SolidBrush brush = new SolidBrush(project.BackgroundColor))
+                        gfx.FillRectangle(brush, 0, 0, width, height);
                 }
 
                 // The mosaic background shows through only when the cell is drawn below full
@@ -130,13 +136,16 @@ namespace ZensaZa.App
                     // A pen is centred on its path, so shifting by half the thickness keeps the
                     // border just outside the picture. Integer division means a thickness of 3
                     // shifts by 1.
-                    gfx.DrawRectangle(new Pen(project.BorderColor, project.BorderThickness), imageSize.X - (project.BorderThickness / 2), imageSize.Y - (project.BorderThickness / 2), imageSize.Width + project.BorderThickness, imageSize.Height + project.BorderThickness);
+                    using (Pen pen = new Pen(project.BorderColor, project.BorderThickness))
+                        gfx.DrawRectangle(pen, imageSize.X - (project.BorderThickness / 2), imageSize.Y - (project.BorderThickness / 2), imageSize.Width + project.BorderThickness, imageSize.Height + project.BorderThickness);
                 }
 
                 // The source rectangle is imageSize inside a copy resized to the full box, so the
                 // margin strip of that copy is left out.
-                gfx.DrawImage(BitmapProcessor.ResizeImage(previewImage, new Size(width, height)), pointContainer, imageSize, GraphicsUnit.Pixel, imgAttribute);
+                using (Bitmap resizedImage = BitmapProcessor.ResizeImage(previewImage, new Size(width, height)))
+                    gfx.DrawImage(resizedImage, pointContainer, imageSize, GraphicsUnit.Pixel, imgAttribute);
             }
+            imgAttribute.Dispose();
         }
 
         internal CellPreview(String fileName, Point location, ImageOrientationType orientationType, RotateFlipMethodType rotateFlipMethodType)
@@ -182,10 +191,10 @@ namespace ZensaZa.App
             Rectangle screenResolution = Screen.FromPoint(location).WorkingArea;
 
             // Pulls the popup back so it does not extend past the working area.
-            if (location.X + this.Width > screenResolution.Width)
-                location.X = screenResolution.Width - this.Width;
-            if (location.Y + this.Height > screenResolution.Height)
-                location.Y = screenResolution.Height - this.Height;
+            if (location.X + this.Width > screenResolution.Right)
+                location.X = screenResolution.Right - this.Width;
+            if (location.Y + this.Height > screenResolution.Bottom)
+                location.Y = screenResolution.Bottom - this.Height;
 
             this.Location = location;
         }

@@ -276,6 +276,12 @@ namespace ZensaZa.App {
             for (int y = 0; y < gridSize; y++) {
                 for (int x = 0; x < gridSize; x++) {
                     string currentCell = ExportHelper.GetFileBySectionXY(tempPath, x, y);
+                    // A cell the mosaic left unfilled has no image yet; it goes out blank.
+                    if (!File.Exists(currentCell)) {
+                        using (Bitmap blank = new Bitmap(cellWidth, cellHeight)) {
+                            ExportHelper.SaveCompressedImage(currentCell, blank, quality);
+                        }
+                    }
                     using (Image tmp = Image.FromFile(currentCell)) {
                         // Each cell is cut along the export section grid. Example: with cellWidth
                         // 300 and exportWidth 1000, cell column 3 spans 900 to 1200. clipStartX
@@ -400,7 +406,9 @@ namespace ZensaZa.App {
                         using (Graphics g = Graphics.FromImage(result)) {
                             if (prj.MarginThickness > 0 || prj.RenderOpacity < 100) {
                                 if (prj.SolidBackground) {
-                                    g.FillRectangle(new SolidBrush(prj.BackgroundColor), 0, 0, cellSize.Width, cellSize.Height);
+                                    using (SolidBrush brush = new SolidBrush(prj.BackgroundColor)) {
+                                        g.FillRectangle(brush, 0, 0, cellSize.Width, cellSize.Height);
+                                    }
                                 } else {
                                     Rectangle bgRect = new Rectangle(kvp.Key.X * bgSectionSize.Width, kvp.Key.Y * bgSectionSize.Height, bgSectionSize.Width, bgSectionSize.Height);
                                     g.DrawImage(backgroundImage, cellRectangle, bgRect, GraphicsUnit.Pixel);

@@ -76,9 +76,11 @@ namespace ZensaZa.App
 
         private void btnXmlPreview_Click(object sender, EventArgs e)
         {
-            XmlPreview frm = new XmlPreview();
-            frm.SetText(CreateZensaZaXml());
-            frm.ShowDialog(this);
+            using (XmlPreview frm = new XmlPreview())
+            {
+                frm.SetText(CreateZensaZaXml());
+                frm.ShowDialog(this);
+            }
         }
 
         private void btnExport_Click(object sender, EventArgs e)
@@ -175,10 +177,13 @@ namespace ZensaZa.App
             {
                 throw;
             }
-
-            btnAbort.Visible = false;
-            panProgress.Visible = false;
-            panMain.Enabled = true;
+            finally
+            {
+                // A failed export still makes the form usable again before its error goes on.
+                btnAbort.Visible = false;
+                panProgress.Visible = false;
+                panMain.Enabled = true;
+            }
         }
 
         private void exportControl_Progress(object sender, ProgressEventArgs e)
@@ -304,7 +309,7 @@ namespace ZensaZa.App
             sb.AppendFormat("<ZensaZaExport Version=\"1.0\">\r\n");
             sb.AppendFormat(" <Sections X=\"{0}\" Y=\"{0}\"/>\r\n", project.GridSections);
             sb.AppendFormat(" <SourceFile>\r\n");
-            sb.AppendFormat("  <Name>{0}</Name>\r\n", project.MainImageName);
+            sb.AppendFormat("  <Name>{0}</Name>\r\n", System.Security.SecurityElement.Escape(project.MainImageName));
             sb.AppendFormat("  <Width>{0}</Width>\r\n", mainImageWidth);
             sb.AppendFormat("  <Height>{0}</Height>\r\n", mainImageHeight);
             sb.AppendFormat(" </SourceFile>\r\n");
@@ -313,7 +318,7 @@ namespace ZensaZa.App
             // whatever order the dictionary holds.
             foreach (KeyValuePair<Point, ImageInfo> kpv in project.ImageLocation.OrderBy(kpv => kpv.Key.X).ThenBy(kpv => kpv.Key.Y))
             {
-                sb.AppendFormat("  <File X=\"{0}\" Y=\"{1}\" Name=\"{2}\" RotateFlip=\"{3}\" />\r\n", kpv.Key.X, kpv.Key.Y, kpv.Value.FileName, RotateFlipMethodTypeEx.ToText(kpv.Value.RotateFlipMethodType));
+                sb.AppendFormat("  <File X=\"{0}\" Y=\"{1}\" Name=\"{2}\" RotateFlip=\"{3}\" />\r\n", kpv.Key.X, kpv.Key.Y, System.Security.SecurityElement.Escape(kpv.Value.FileName), RotateFlipMethodTypeEx.ToText(kpv.Value.RotateFlipMethodType));
             }
             sb.AppendFormat(" </Files>\r\n");
             sb.AppendFormat("</ZensaZaExport>");
@@ -330,6 +335,8 @@ namespace ZensaZa.App
         private void SetupExportControl()
         {
             panExportHost.Controls.Clear();
+            if (this.exportControl != null)
+                this.exportControl.Dispose();
 
             switch (activeSection)
             {
@@ -409,15 +416,17 @@ namespace ZensaZa.App
                     iniPath = System.IO.Path.GetDirectoryName(iniPath);
             }
 
-            FolderBrowserDialog fbd = new FolderBrowserDialog();
-            fbd.Description = title;
-            fbd.ShowNewFolderButton = true;
-            // A folder that does not exist is not preselected, and the dialog opens at its own
-            // default.
-            if (System.IO.Directory.Exists(iniPath))
-                fbd.SelectedPath = iniPath;
+            using (FolderBrowserDialog fbd = new FolderBrowserDialog())
+            {
+                fbd.Description = title;
+                fbd.ShowNewFolderButton = true;
+                // A folder that does not exist is not preselected, and the dialog opens at its own
+                // default.
+                if (System.IO.Directory.Exists(iniPath))
+                    fbd.SelectedPath = iniPath;
 
-            if (fbd.ShowDialog() == DialogResult.OK) return fbd.SelectedPath;
+                if (fbd.ShowDialog() == DialogResult.OK) return fbd.SelectedPath;
+            }
             return "";
         }
 
@@ -435,17 +444,19 @@ namespace ZensaZa.App
                 iniPath = System.IO.Path.GetDirectoryName(lastPath);
             }
 
-            SaveFileDialog sfd = new SaveFileDialog();
-            sfd.InitialDirectory = iniPath;
-            sfd.Filter = filter;
-            sfd.DefaultExt = defaultExtention;
-            sfd.AddExtension = true;
-            sfd.CheckPathExists = true;
-            sfd.OverwritePrompt = true;
-            sfd.Title = string.Format(Properties.Resources.cap_SaveFile, title);
+            using (SaveFileDialog sfd = new SaveFileDialog())
+            {
+                sfd.InitialDirectory = iniPath;
+                sfd.Filter = filter;
+                sfd.DefaultExt = defaultExtention;
+                sfd.AddExtension = true;
+                sfd.CheckPathExists = true;
+                sfd.OverwritePrompt = true;
+                sfd.Title = string.Format(Properties.Resources.cap_SaveFile, title);
 
-            if (sfd.ShowDialog() == DialogResult.OK)
-                return sfd.FileName;
+                if (sfd.ShowDialog() == DialogResult.OK)
+                    return sfd.FileName;
+            }
 
             return "";
         }

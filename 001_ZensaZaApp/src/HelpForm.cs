@@ -149,10 +149,10 @@ namespace ZensaZa.App
             InitHelpForm(contnet, helpId);
 
             Rectangle workingArea = System.Windows.Forms.Screen.FromPoint(location).WorkingArea;
-            if (location.X + Width > workingArea.Width)
-                location.X = workingArea.Width - Width;
-            if (location.Y + Height > workingArea.Height)
-                location.Y = workingArea.Height - Height;
+            if (location.X + Width > workingArea.Right)
+                location.X = workingArea.Right - Width;
+            if (location.Y + Height > workingArea.Bottom)
+                location.Y = workingArea.Bottom - Height;
 
             Location = location;
         }
@@ -164,8 +164,8 @@ namespace ZensaZa.App
             try
             {
                 string helpContent = Resources.ResourceManager.GetString(helpId);
-                HelpForm helpForm = new HelpForm(location, helpContent, helpId);
-                helpForm.ShowDialog();
+                using (HelpForm helpForm = new HelpForm(location, helpContent, helpId))
+                    helpForm.ShowDialog();
             }
             catch { }
         }
@@ -174,8 +174,8 @@ namespace ZensaZa.App
             try
             {
                 string helpContent = Resources.ResourceManager.GetString(helpId);
-                HelpForm helpForm = new HelpForm(helpContent, helpId);
-                helpForm.ShowDialog(parentForm);
+                using (HelpForm helpForm = new HelpForm(helpContent, helpId))
+                    helpForm.ShowDialog(parentForm);
             }
             catch { }
         }

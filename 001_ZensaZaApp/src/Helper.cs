@@ -42,7 +42,7 @@ namespace ZensaZa.App
                     }
 
                     // make sure that the items in the cache are below rootFolder
-                    imageCache = imageCache.Where(kvp => kvp.Value.FileName.StartsWith(rootFolder)).Select(kvp => kvp.Value).ToDictionary(kvp => kvp.FileName.ToLower());
+                    imageCache = imageCache.Where(kvp => kvp.Value.FileName.StartsWith(rootFolder.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase)).Select(kvp => kvp.Value).ToDictionary(kvp => kvp.FileName.ToLower());
                     imageCacheReloaded = (imageCache.Count != 0);
                 }
 
@@ -565,8 +565,11 @@ namespace ZensaZa.App
         {
             Image image = new Bitmap(40, 18);
             using (Graphics g = Graphics.FromImage(image))
+            using (SolidBrush brush = new SolidBrush(buttonColor))
             {
-                g.FillRectangle(new SolidBrush(buttonColor), 2, 2, 37, 16);
+                g.FillRectangle(brush, 2, 2, 37, 16);
+                if (btn.BackgroundImage != null)
+                    btn.BackgroundImage.Dispose();
                 btn.BackgroundImage = image;
             }
         }
@@ -583,11 +586,12 @@ namespace ZensaZa.App
         {
             ToolTip tempTooltip = new ToolTip();
             tempTooltip.IsBalloon = true;
-            tempTooltip.ReshowDelay = 100;
             tempTooltip.UseAnimation = true;
             tempTooltip.UseFading = true;
             tempTooltip.ShowAlways = true;
             tempTooltip.AutomaticDelay = 3000;
+            // After AutomaticDelay, which sets the reshow delay to a fifth of its own.
+            tempTooltip.ReshowDelay = 100;
             tempTooltip.InitialDelay = 500;
             SetToolTips(ctl, tempTooltip);
         }

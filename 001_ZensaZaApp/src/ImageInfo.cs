@@ -39,7 +39,7 @@ namespace ZensaZa.App
 
 			Image thumbImage = null;
 
-			using (Stream s = new FileStream(fileName, FileMode.Open))
+			using (Stream s = new FileStream(fileName, FileMode.Open, FileAccess.Read))
 			{
 				// Skipping data validation lets the size and metadata tags be read without
 				// decoding every pixel.
@@ -52,12 +52,13 @@ namespace ZensaZa.App
 					switch ((TagNameType)ori.PropertyItems[i].Id)
 					{
 						case TagNameType.ThumbnailData:
-							using (Stream thumb = new MemoryStream(ori.PropertyItems[i].Value))
-								thumbImage = Image.FromStream(thumb);
+							// The image reads its stream while it lives, so the stream is left open.
+							thumbImage = Image.FromStream(new MemoryStream(ori.PropertyItems[i].Value));
 							break;
-						case TagNameType.ImageWidth: item.Size.Width = 1000; break;
-						case TagNameType.ImageHeight: item.Size.Height = 1000; break;
+						case TagNameType.ImageWidth: item.Size.Width = ori.Width; break;
+						case TagNameType.ImageHeight: item.Size.Height = ori.Height; break;
 					}
+				ori.Dispose();
 			}
 
 			// load the Image
@@ -65,8 +66,8 @@ namespace ZensaZa.App
 			{
 				// Without an embedded preview, the full file is read and shrunk to the fixed
 				// thumbnail size.
-				thumbImage = Image.FromFile(item.FileName);
-				thumbImage = thumbImage.GetThumbnailImage(ImageInfo.THUMB_NAIL_WIDTH, ImageInfo.THUMB_NAIL_HEIGHT, null, IntPtr.Zero);
+				using (Image fullImage = Image.FromFile(item.FileName))
+					thumbImage = fullImage.GetThumbnailImage(ImageInfo.THUMB_NAIL_WIDTH, ImageInfo.THUMB_NAIL_HEIGHT, null, IntPtr.Zero);
 			}
 
 			item.Orientation = BitmapProcessor.GetOrientation(item.Size);
@@ -74,6 +75,7 @@ namespace ZensaZa.App
 
 			RGB BackColor = new RGB(0, 0, 0);
 			item.RgbValues = BitmapProcessor.AnalyzeThumbnail((Bitmap)thumbImage, SECTIONS, BackColor);
+			thumbImage.Dispose();
 
 			return item;
 		}
@@ -114,7 +116,8 @@ namespace ZensaZa.App
 			if (imageSize.Width <= THUMB_NAIL_WIDTH || imageSize.Height <= THUMB_NAIL_HEIGHT)
 			{
 				// The thumbnail is always exactly 240x160, whatever the photo's shape.
-				this.cachedImage = Image.FromFile(this.FileName).GetThumbnailImage(ImageInfo.THUMB_NAIL_WIDTH, ImageInfo.THUMB_NAIL_HEIGHT, null, IntPtr.Zero);
+				using (Image fullImage = Image.FromFile(this.FileName))
+					this.cachedImage = fullImage.GetThumbnailImage(ImageInfo.THUMB_NAIL_WIDTH, ImageInfo.THUMB_NAIL_HEIGHT, null, IntPtr.Zero);
 				this.cachedImageSize = new Size(ImageInfo.THUMB_NAIL_WIDTH, ImageInfo.THUMB_NAIL_HEIGHT);
 
 				return BitmapProcessor.ResizeImage(this.cachedImage, imageSize);
@@ -122,7 +125,8 @@ namespace ZensaZa.App
 
 			// Larger requests cache a resize at exactly the requested size, so a repeat request
 			// returns it directly.
-			this.cachedImage = BitmapProcessor.ResizeImage(Image.FromFile(this.FileName), imageSize);
+			using (Image fullImage = Image.FromFile(this.FileName))
+				this.cachedImage = BitmapProcessor.ResizeImage(fullImage, imageSize);
 			this.cachedImageSize = imageSize;
 
 			return this.cachedImage;

@@ -768,7 +768,9 @@ namespace ZensaZa.App {
             if (solidBackground) {
                 picMain.Image = new Bitmap(picMain.Width, picMain.Height);
                 using (var g = Graphics.FromImage(picMain.Image)) {
-                    g.FillRectangle(new SolidBrush(project.BackgroundColor) , 0, 0, picMain.Image.Width, picMain.Image.Height);
+                    using (var brush = new SolidBrush(project.BackgroundColor)) {
+                        g.FillRectangle(brush, 0, 0, picMain.Image.Width, picMain.Image.Height);
+                    }
                 }
             }
             else {
@@ -795,7 +797,12 @@ namespace ZensaZa.App {
 
         private bool LoadImage(string imageName) {
             try {
-                mainImage = Image.FromFile(imageName);
+                var image = Image.FromFile(imageName);
+                // The previous target is released only once the new one has loaded.
+                if (mainImage != null) {
+                    mainImage.Dispose();
+                }
+                mainImage = image;
                 imageWidth = mainImage.Width;
                 imageHeight = mainImage.Height;
                 aspectRatio = BitmapProcessor.GetAspectRatio(mainImage.Size);
@@ -1312,7 +1319,9 @@ namespace ZensaZa.App {
                 if (project.BorderThickness != 0) {
                     // The pen is centred on its path. Offsetting by half the thickness and growing
                     // by the full thickness puts the stroke just outside the picture.
-                    graphics.DrawRectangle(new Pen(project.BorderColor, project.BorderThickness), rect.X - project.BorderThickness/2, rect.Y - project.BorderThickness/2, rect.Width + project.BorderThickness, rect.Height + project.BorderThickness);
+                    using (var pen = new Pen(project.BorderColor, project.BorderThickness)) {
+                        graphics.DrawRectangle(pen, rect.X - project.BorderThickness/2, rect.Y - project.BorderThickness/2, rect.Width + project.BorderThickness, rect.Height + project.BorderThickness);
+                    }
                 }
 
                 // Rotating by 90 degrees swaps width and height. A changed width is the signal
@@ -1331,6 +1340,7 @@ namespace ZensaZa.App {
                         resizedImage.Dispose();
                     }
                 }
+                attributes.Dispose();
             }
             // The whole picture is invalidated: the pass paints after every cell, and under Mono
             // each invalidated part leaves a 1-pixel frame in the double buffer's invalid region,
@@ -1377,16 +1387,19 @@ namespace ZensaZa.App {
         }
 
         /// <summary>
-        /// A project whose ImageLocation was saved counts as already processed, so Render and
-        /// Export are shown at once.
+        /// A project whose ImageLocation was saved with its cells counts as already processed, so
+        /// Render and Export are shown at once.
         /// </summary>
         private bool LoadProject(string projectName) {
             try{
                 Cursor.Current = Cursors.WaitCursor;
                 project = Project.Load(projectName);
                 project.Name = projectName;
-                LoadProject(project);
-                if (project.ImageLocation != null) {
+                if (!LoadProject(project)) {
+                    return false;
+                }
+                // A project saved before processing loads an empty map.
+                if (project.ImageLocation != null && project.ImageLocation.Count > 0) {
                     imageIsProcessed = true;
                     SetProcessingCompleteButtons();
                 }
@@ -1412,6 +1425,8 @@ namespace ZensaZa.App {
         private bool LoadProject(Project newProject) {
             var imageCacheReload = false;
             project = newProject;
+            // The new project counts as processed only once it is, or when its stored cells load.
+            imageIsProcessed = false;
 
             try {
                 if (string.IsNullOrEmpty(newProject.MainImageName)) {
@@ -1728,7 +1743,16 @@ namespace ZensaZa.App {
                     Environment.Exit(0);
                 }
             }
-            catch { }
+            catch {
+                loaderForm.Close();
+            }
+            // A load that failed, or was aborted with no new load in its place, ends here too, so
+            // Process and the counts no longer wait for it.
+            if (loadingLibraryImages) {
+                loadingLibraryImages = false;
+                ApplySettingsToForm();
+                SetWorkSpaceState();
+            }
         }
 
         /// <summary>
@@ -1902,8 +1926,10 @@ namespace ZensaZa.App {
                 foreach (var rect in lastFocus) {
                     // The outlines are drawn straight onto the control's window and are not part
                     // of the image. Invalidating the same areas on the next move removes them.
-                    var gfx = Graphics.FromHwnd(picMain.Handle);
-                    gfx.DrawRectangle(new Pen(focusColor, 5), rect.X, rect.Y, rect.Width, rect.Height);
+                    using (var gfx = Graphics.FromHwnd(picMain.Handle))
+                    using (var pen = new Pen(focusColor, 5)) {
+                        gfx.DrawRectangle(pen, rect.X, rect.Y, rect.Width, rect.Height);
+                    }
                 }
             }
             highlighting = false;
@@ -2003,10 +2029,13 @@ namespace ZensaZa.App {
 
             try {
                 updateMode = service.GetProductionUpdateStatus(currentVersion);
+                service.Close();
             }
             catch (Exception ex) {
-                var eventLog = new EventLog("Application"){Source = Assembly.GetExecutingAssembly().ToString()};
-                eventLog.WriteEntry(ex.ToString(), EventLogEntryType.Error);
+                service.Abort();
+                using (var eventLog = new EventLog("Application"){Source = Assembly.GetExecutingAssembly().ToString()}) {
+                    eventLog.WriteEntry(ex.ToString(), EventLogEntryType.Error);
+                }
                 updateMode = ZensaZa.App.VersionManagerService.UpdateMode.NotApplicable;
             }
 

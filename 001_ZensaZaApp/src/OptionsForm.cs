@@ -245,14 +245,15 @@ namespace ZensaZa.App
 
         private void btnNewAddin_Click(object sender, EventArgs e)
         {
-            var ofd = new OpenFileDialog
+            using (var ofd = new OpenFileDialog
             {
                 Filter = Properties.Resources.dlg_dll,
-            };
-
-            if (ofd.ShowDialog() == DialogResult.OK)
+            })
             {
-                this.LoadAddinsFromFiles(new[] { ofd.FileName });
+                if (ofd.ShowDialog() == DialogResult.OK)
+                {
+                    this.LoadAddinsFromFiles(new[] { ofd.FileName });
+                }
             }
         }
 

@@ -191,23 +191,25 @@ namespace ZensaZa.App
 
         private void btnSelectImage_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ofd = new OpenFileDialog();
-            string mainImagePath = Properties.Settings.Default.MainImagePath;
-            // Falls back to My Pictures when no saved folder exists.
-            if (string.IsNullOrEmpty(mainImagePath) || !System.IO.Directory.Exists(mainImagePath))
+            using (OpenFileDialog ofd = new OpenFileDialog())
             {
-                ofd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
-            }
-            else
-            {
-                ofd.InitialDirectory = mainImagePath;
-            }
+                string mainImagePath = Properties.Settings.Default.MainImagePath;
+                // Falls back to My Pictures when no saved folder exists.
+                if (string.IsNullOrEmpty(mainImagePath) || !System.IO.Directory.Exists(mainImagePath))
+                {
+                    ofd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
+                }
+                else
+                {
+                    ofd.InitialDirectory = mainImagePath;
+                }
 
-            ofd.Filter = Properties.Resources.dlg_jpeg;
+                ofd.Filter = Properties.Resources.dlg_jpeg;
 
-            if (ofd.ShowDialog() == DialogResult.OK)
-            {
-                LoadImage(ofd.FileName);
+                if (ofd.ShowDialog() == DialogResult.OK)
+                {
+                    LoadImage(ofd.FileName);
+                }
             }
         }
 
@@ -234,20 +236,22 @@ namespace ZensaZa.App
 
         private void btnSelectPath_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog fbd = new FolderBrowserDialog();
-            fbd.ShowNewFolderButton = false;
-            if (System.IO.Directory.Exists(project.SourceFolder))
+            using (FolderBrowserDialog fbd = new FolderBrowserDialog())
             {
-                fbd.SelectedPath = project.SourceFolder;
-            }
-            fbd.Description = Properties.Resources.cap_SelectFolder;
-            if (fbd.ShowDialog() == DialogResult.OK)
-            {
-                // Reselecting the same folder does not restart loading the source images.
-                if (project.SourceFolder != fbd.SelectedPath)
+                fbd.ShowNewFolderButton = false;
+                if (System.IO.Directory.Exists(project.SourceFolder))
                 {
-                    project.SourceFolder = fbd.SelectedPath;
-                    ApplySourceFolder();
+                    fbd.SelectedPath = project.SourceFolder;
+                }
+                fbd.Description = Properties.Resources.cap_SelectFolder;
+                if (fbd.ShowDialog() == DialogResult.OK)
+                {
+                    // Reselecting the same folder does not restart loading the source images.
+                    if (project.SourceFolder != fbd.SelectedPath)
+                    {
+                        project.SourceFolder = fbd.SelectedPath;
+                        ApplySourceFolder();
+                    }
                 }
             }
         }
@@ -290,9 +294,9 @@ namespace ZensaZa.App
                     inUseGlobal[randomArray[s]] = true;
                     // Marks the cells around the placed square in this colour's set, so later
                     // copies of the same colour keep MinDistance apart.
-                    for (int jj = y - project.MinDistance; jj < y + project.MinDistance; jj++)
+                    for (int jj = Math.Max(0, y - project.MinDistance); jj <= Math.Min(project.GridSections - 1, y + project.MinDistance); jj++)
                     {
-                        for (int ii = x - project.MinDistance; ii < x + project.MinDistance; ii++)
+                        for (int ii = x - project.MinDistance; ii <= x + project.MinDistance; ii++)
                         {
                             inUseColor[ii * project.GridSections + jj] = true;
                         }
@@ -409,10 +413,14 @@ namespace ZensaZa.App
 
         private void LoadImage(string fileName)
         {
+            // The file is read first, so a file that is no readable image changes nothing.
+            Image image = Image.FromFile(fileName);
+            if (mainImage != null)
+                mainImage.Dispose();
+            mainImage = image;
             project.MainImageName = fileName;
             lblImageName.Text = project.MainImageName;
             this.SuspendLayout();
-            mainImage = Image.FromFile(project.MainImageName);
 
             // Landscape images fill the maximum width; all others fill the maximum height, with
             // the other side derived from the aspect ratio.
@@ -440,6 +448,7 @@ namespace ZensaZa.App
             lblStep2Warn.Visible = !buttonEnabled;
             lblGridSectionsTitle.Visible = buttonEnabled;
             nudGridSections.Visible = buttonEnabled;
+            this.ResumeLayout();
         }
 
         private void ApplySourceFolder()
@@ -504,7 +513,8 @@ namespace ZensaZa.App
 
                 xStart = (x * cellWidth) + 1;
                 yStart = (y * cellHeight) + 1;
-                g.FillRectangle(new SolidBrush(color), xStart, yStart, cellWidth - 2, cellHeight - 2);
+                using (SolidBrush brush = new SolidBrush(color))
+                    g.FillRectangle(brush, xStart, yStart, cellWidth - 2, cellHeight - 2);
             }
         }
 
@@ -523,7 +533,10 @@ namespace ZensaZa.App
         {
             // Replaces the preview with a fresh resized copy, which erases earlier overlays. Cell
             // size is a float, e.g. 536 px / 32 = 16.75.
+            Image oldImage = picMain.Image;
             picMain.Image = BitmapProcessor.ResizeImage(mainImage, picMain.Size);
+            if (oldImage != null)
+                oldImage.Dispose();
             float width = picMain.Image.Width;
             float height = picMain.Image.Height;
 

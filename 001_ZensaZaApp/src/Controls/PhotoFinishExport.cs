@@ -46,9 +46,11 @@ namespace ZensaZa.App.Controls
 			}
 			catch(Exception)
 			{
+				service.Abort();
 				MessageBox.Show(this, WP.Resources.msg_ErrorUploadingAccess, WP.Resources.msg_ErrorUploading, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 				throw;
 			}
+			service.Close();
 
 			Cursor.Current = Cursors.Default;
 
@@ -173,12 +175,14 @@ namespace ZensaZa.App.Controls
 
 				if (!Helper.ValidEmailAddress(email) || Properties.Settings.Default.ReuseUploadAddress == false)
 				{
-					var preUpload = new PreUpload(email);
-					if(preUpload.ShowDialog(this) != DialogResult.OK) return;
-					email = preUpload.EmailAddress;
+					using (var preUpload = new PreUpload(email))
+					{
+						if(preUpload.ShowDialog(this) != DialogResult.OK) return;
+						email = preUpload.EmailAddress;
 
-					Properties.Settings.Default.ReuseUploadAddress = preUpload.ReuseAddress;
-					Properties.Settings.Default.DefaultEmailAddress = email;
+						Properties.Settings.Default.ReuseUploadAddress = preUpload.ReuseAddress;
+						Properties.Settings.Default.DefaultEmailAddress = email;
+					}
 				}
 
 				this.ExportFileName = exportFolderName;
@@ -243,8 +247,8 @@ namespace ZensaZa.App.Controls
 
 				if (!String.IsNullOrEmpty(fileName))
 				{
-					var ac = new PostUpload(fileName, email);
-					ac.ShowDialog(this);
+					using (var ac = new PostUpload(fileName, email))
+						ac.ShowDialog(this);
 				}
 				else
 				{
@@ -444,8 +448,8 @@ namespace ZensaZa.App.Controls
 
 		private void lnkWatermark_LinkClicked(Object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			var pp = new WatermarkPopup();
-			pp.ShowDialog(this);
+			using (var pp = new WatermarkPopup())
+				pp.ShowDialog(this);
 		}
 
 		private void cboPhotoConfiguration_SelectedIndexChanged(Object sender, EventArgs e)

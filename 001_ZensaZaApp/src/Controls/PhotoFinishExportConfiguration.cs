@@ -86,6 +86,8 @@ namespace ZensaZa.App.Controls
                 : (f < 0.8125M) ? " 3/4"
                 : (f < 0.9375M) ? " 7/8"
                 : "";
+            // 15/16 and over rounds up to the next whole number.
+            if (f >= 0.9375M) whole++;
             
             return (whole > 0) ? whole.ToString() + fr : fr;
         }

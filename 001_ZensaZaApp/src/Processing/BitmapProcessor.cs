@@ -27,7 +27,8 @@ namespace ZensaZa.App.Processing
 
         internal static Bitmap ResizeImage(Image sourceImage, Size size, System.Drawing.Rectangle section)
         {
-            return ResizeImage(CropImage(sourceImage, section), size);
+            using (Bitmap croppedImg = CropImage(sourceImage, section))
+                return ResizeImage(croppedImg, size);
         }
 
         /// <summary>
@@ -103,17 +104,20 @@ namespace ZensaZa.App.Processing
                     // Progress is reported before each cell is analysed, so the last report is
                     // totalCount - 1 of totalCount.
                     analyzeProgress(horzIndex + (vertIndex * sections), totalCount);
-                    rgbReturn[vertIndex, horzIndex] = AnalyzeThumbnail(BitmapProcessor.CropImage(resizedImg, new Rectangle(vertIndex * 16, horzIndex * 16, 16, 16)), 4, colorBase);
+                    using (Bitmap cellImg = BitmapProcessor.CropImage(resizedImg, new Rectangle(vertIndex * 16, horzIndex * 16, 16, 16)))
+                        rgbReturn[vertIndex, horzIndex] = AnalyzeThumbnail(cellImg, 4, colorBase);
 
                     // Abort is only checked between cells, so a pending abort still lets the
                     // current cell finish.
                     if (threadAbort != null && threadAbort.AbortPending)
                     {
+                        resizedImg.Dispose();
                         throw new AbortRequestException();
                     }
                 }
             }
 
+            resizedImg.Dispose();
             return rgbReturn;
         }
 

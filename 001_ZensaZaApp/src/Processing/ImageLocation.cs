@@ -19,6 +19,10 @@ namespace ZensaZa.App.Processing
 		{
 			int count = thumbNailLocations.Count;
 			
+			// A point that already holds a placement is refused here, as Add would throw on it.
+			if (thumbNailLocations.ContainsKey (key))
+				return false;
+
 			Add (key, value);
 			
 			// Add returns nothing and rejects silently, so a rise in Count is the only sign that
@@ -134,7 +138,10 @@ namespace ZensaZa.App.Processing
             }
             set
             {
+                // The count moves from the file placed here before, if any, to the new one.
+                Remove (key);
                 thumbNailLocations[key] = value;
+                images[value.FileName] = images.ContainsKey (value.FileName) ? images[value.FileName] + 1 : 1;
             }
         }
         #endregion
