@@ -158,9 +158,10 @@ namespace ZensaZa.Tests
             project.ExcludedImages.Add("img11");
             var library = Library(12);
             library[9].Size = new Size(50, 40);
+            library[8].Size = new Size(100, 60);
             var global = new StringCollection { "img10" };
             // Grey 128 is nearest img11 (110), then img10 and img9; with those left out every
-            // cell takes img8.
+            // cell takes img8, whose width is just the minimum size.
             var placed = Helper.LoadLocations(Grid(2), library, Helper.SquenceXY(2), global, ImageOrientationType.Landscape,
                 AspectRatioType.Aspect_3_2, project, null, null, null);
 

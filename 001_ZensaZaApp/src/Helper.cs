@@ -321,7 +321,7 @@ namespace ZensaZa.App
             ImageLocation imageLocation = new ImageLocation(elements, project.MaxCopies, project.MinDistance);
 
 
-            List<ImageInfo> itemInfoList = imageInfoList.Where(I => (I.Height > project.MinSize || I.Width > project.MinSize)).
+            List<ImageInfo> itemInfoList = imageInfoList.Where(I => (I.Height >= project.MinSize || I.Width >= project.MinSize)).
                Select(I => ImageInfo.FromCacheItem(I)).ToList();
 
             RotateFlipMethodType rotateFlipMethodType = project.RotateFlipMethodType;
