@@ -112,6 +112,8 @@ namespace ZensaZa.App
             this.BorderColor = Color.Black;
             this.BackgroundColor = Color.Black;
             this.ExcludedImages = new StringCollection();
+            // Empty until a save after processing, so Load can count the tiles of any project.
+            this.FileInfo = new List<FileInfo>();
             this.RenderHue = 0;
             this.RenderOpacity = 100;
             this.RenderRed = 0;
