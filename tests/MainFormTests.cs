@@ -167,6 +167,13 @@ namespace ZensaZa.Tests
                     }
                     Assert.False((bool)typeof(MainForm).GetField("loadingLibraryImages", flags).GetValue(form));
                     Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LibraryLoader);
+
+                    // A project that cannot be applied still leaves the library of the folder it names.
+                    var broken = new Project(Path.Combine(folder, "lib2")) { Name = Path.Combine(folder, "broken.mwp"), MainImageName = target, GridSections = 12, MaxCopies = 50 };
+                    broken.Save();
+                    using (ExportTests.CloseMessageBoxes())
+                        Assert.False((bool)typeof(MainForm).GetMethod("LoadProject", flags, null, new[] { typeof(string) }, null).Invoke(form, new object[] { broken.Name }));
+                    Assert.Equal(40, ((List<CacheItem>)typeof(MainForm).GetField("libraryImages", flags).GetValue(form)).Count);
                 }
             }
             finally { try { Directory.Delete(folder, true); } catch { } }

@@ -1478,6 +1478,11 @@ namespace ZensaZa.App {
                 MessageBox.Show(this, Properties.Resources.msg_ErrorLoadingProject, Properties.Resources.msg_ErrorLoadingProject2, MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                 MessageBoxDefaultButton.Button1);
                 SetMruList(MruListType.Project, newProject.Name, true);
+                // The library folder has already changed; its pictures load, so that the library
+                // and the folder shown stay one.
+                if (imageCacheReload) {
+                    StartLoadSourceImages();
+                }
                 return false;
             }
 
@@ -1750,6 +1755,7 @@ namespace ZensaZa.App {
             // Process and the counts no longer wait for it.
             if (loadingLibraryImages) {
                 loadingLibraryImages = false;
+                lblTotalImages.Text = lblMatchingImages.Text = "";
                 ApplySettingsToForm();
                 SetWorkSpaceState();
             }
