@@ -90,16 +90,27 @@ namespace ZensaZa.Tests
             }
         }
 
-        /// <summary>Mono draws the wizard in a larger font than the designer's; its buttons stay on the form.</summary>
+        /// <summary>Mono draws the wizard in a larger font than the designer's; its buttons stay on the form.
+        /// A main image that is no picture leaves the project as it was.</summary>
         [Fact]
         public void WizardButtonsLieInsideTheWizard()
         {
-            using (var form = BuildMainForm())
-            using (var wizard = new ProjectWizard(form))
+            string bad = Path.Combine(Path.GetTempPath(), "zz-bad-" + Guid.NewGuid().ToString("N") + ".jpg");
+            File.WriteAllText(bad, "no picture");
+            try
             {
-                foreach (var name in new[] { "btnBack", "btnNext", "btnCancel" })
-                    Assert.True(wizard.ClientRectangle.Contains(wizard.Controls[name].Bounds), name);
+                using (var form = BuildMainForm())
+                using (var wizard = new ProjectWizard(form))
+                {
+                    foreach (var name in new[] { "btnBack", "btnNext", "btnCancel" })
+                        Assert.True(wizard.ClientRectangle.Contains(wizard.Controls[name].Bounds), name);
+
+                    var loadImage = typeof(ProjectWizard).GetMethod("LoadImage", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Assert.ThrowsAny<Exception>(() => loadImage.Invoke(wizard, new object[] { bad }));
+                    Assert.Equal("", wizard.Project.MainImageName);
+                }
             }
+            finally { File.Delete(bad); }
         }
 
         [Fact]
