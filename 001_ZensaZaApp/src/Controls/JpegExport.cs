@@ -55,7 +55,7 @@ namespace ZensaZa.App.Controls
 
 
         /// <summary>
-        /// This is called from the thread
+        /// ExportOptions calls this on the UI thread; its progress events let the abort through.
         /// </summary>
         /// <param name="exportFileName"></param>
         internal override void Export(string exportFileName, ThreadAbort abortExport)
