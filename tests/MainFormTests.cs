@@ -158,10 +158,11 @@ namespace ZensaZa.Tests
                     Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LibraryLoader || f is ImageProcess || f is ImageRestore);
 
                     // A project saved before processing opens as not processed, on the same grid.
+                    Func<string, bool> loadProject = name => (bool)typeof(MainForm).GetMethod("LoadProject", flags, null, new[] { typeof(string) }, null).Invoke(form, new object[] { name });
                     var fresh = new Project(Path.Combine(folder, "lib")) { Name = Path.Combine(folder, "new.mwp"), MainImageName = target, GridSections = 12, MinDistance = 1 };
                     fresh.Save();
                     using (ExportTests.CloseMessageBoxes())
-                        Assert.True((bool)typeof(MainForm).GetMethod("LoadProject", flags, null, new[] { typeof(string) }, null).Invoke(form, new object[] { fresh.Name }));
+                        Assert.True(loadProject(fresh.Name));
                     Assert.False((bool)typeof(MainForm).GetField("imageIsProcessed", flags).GetValue(form));
 
                     // A load stopped by choosing a folder that is gone ends with it: Process waits no longer.
@@ -183,7 +184,7 @@ namespace ZensaZa.Tests
                     var broken = new Project(Path.Combine(folder, "lib2")) { Name = Path.Combine(folder, "broken.mwp"), MainImageName = target, GridSections = 12, MaxCopies = 50 };
                     broken.Save();
                     using (ExportTests.CloseMessageBoxes())
-                        Assert.False((bool)typeof(MainForm).GetMethod("LoadProject", flags, null, new[] { typeof(string) }, null).Invoke(form, new object[] { broken.Name }));
+                        Assert.False(loadProject(broken.Name));
                     Assert.Equal(40, ((List<CacheItem>)typeof(MainForm).GetField("libraryImages", flags).GetValue(form)).Count);
                 }
             }
