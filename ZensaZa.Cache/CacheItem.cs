@@ -6,13 +6,8 @@ namespace ZensaZa.Cache
     [Serializable]
     public class CacheItem
     {
-        //[[ MAIN CODE AREA
-
-        // string
         public string FileName { get; set; }
-        // RGB[,]
         public RGB[,] RgbValues { get; set; }
-        //ImageOrientationType
         public ImageOrientationType Orientation { get; set; }
 
         /// <summary>
@@ -45,7 +40,6 @@ namespace ZensaZa.Cache
             }
         }
 
-        // int
         public int Width
         {
             get
@@ -85,8 +79,5 @@ namespace ZensaZa.Cache
             }
             return AspectRatioType.Aspect_Unknown;
         }
-
-
-        //]] MAIN CODE AREA 
     }
 }
