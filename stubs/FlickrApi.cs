@@ -1,5 +1,5 @@
 // Stands in for the Flickr API (api.flickr.com REST methods and the photo servers) that the
-// Flickr import add-in (004) searches and downloads from. It serves the JPEGs of a folder:
+// Flickr import add-in (ZensaZa.Flickr) searches and downloads from. It serves the JPEGs of a folder:
 // each sub-folder is a user (the folder itself too, for the photos at its top), a photo's tags
 // are the words of its file name, its title the file name, its upload date the file's date.
 // Thumbnails and the other sizes are scaled from the file here.

@@ -1,5 +1,5 @@
 // Stands in for the Facebook Graph API (graph.facebook.com and its photo servers) as the
-// Facebook import add-in (003) uses it: an access token for an application key and code
+// Facebook import add-in (ZensaZa.Facebook) uses it: an access token for an application key and code
 // (/oauth/access_token), /me, /{user}/friends, /{user}/albums with photo counts and
 // /{album}/photos with "picture" (thumbnail) and "source" (full image) addresses, "from" and
 // "created_time". Every call but the token and the images needs a token it has issued.
