@@ -49,9 +49,9 @@ namespace ZensaZa.Facebook
 
         public static void SetCaptions(Control ctl)
         {
-            string ToolTip = Properties.Resources.ResourceManager.GetString("txt_" + ctl.Name, Properties.Resources.Culture);
+            string caption = Properties.Resources.ResourceManager.GetString("txt_" + ctl.Name, Properties.Resources.Culture);
             // Controls without a "txt_" resource keep their designer text.
-            if (!string.IsNullOrEmpty(ToolTip)) { ctl.Text = ToolTip; }
+            if (!string.IsNullOrEmpty(caption)) { ctl.Text = caption; }
             for (int i = 0; i < ctl.Controls.Count; i++)
             {
                 SetCaptions(ctl.Controls[i]);
@@ -70,8 +70,8 @@ namespace ZensaZa.Facebook
         {
             for (int i = 0; i < items.Count; i++)
             {
-                string ToolTip = Properties.Resources.ResourceManager.GetString("mnu_" + items[i].Name, Properties.Resources.Culture);
-                if (!string.IsNullOrEmpty(ToolTip)) { items[i].Text = ToolTip; }
+                string text = Properties.Resources.ResourceManager.GetString("mnu_" + items[i].Name, Properties.Resources.Culture);
+                if (!string.IsNullOrEmpty(text)) { items[i].Text = text; }
                 // Only menu items are descended into, so nested drop-down entries are localized at
                 // any depth.
                 ToolStripMenuItem menuItem = items[i] as ToolStripMenuItem;
