@@ -31,11 +31,11 @@ namespace ZensaZa.Facebook
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                     return ZensaZa.App.ImportResultType.Fail;
 
-            using (FacebookImport Import = new FacebookImport(capacity))
+            using (FacebookImport dialog = new FacebookImport(capacity))
             {
                 // Blocks until the form closes, so ImportedImages holds its final value.
-                Import.ShowDialog();
-                if (Import.ImportedImages)
+                dialog.ShowDialog();
+                if (dialog.ImportedImages)
                     return ZensaZa.App.ImportResultType.Success;
                 else
                     return ZensaZa.App.ImportResultType.Fail;
