@@ -156,19 +156,19 @@ namespace ZensaZa.Facebook
             string[] parts = filename.Split(delimiter);
             int count = parts.Length;
             int testSize = MeasureString(parts[0] + parts[count -1], dest);
-            int samples = 1;
+            int displayParts = 1;
 
             // Walks backwards from the segment before the last and stops at the first one that no
             // longer fits, so only trailing segments are kept.
             for (int i = count - 2; i > 0; i--)
             {
                 if (testSize + MeasureString(parts[i], dest) > destWidth) break;
-                samples++;
+                displayParts++;
                 testSize += MeasureString(parts[i] + delimiter, dest);
             }
 
             string newFilename = parts[0] + delimiter + "..." + delimiter;
-            newFilename += string.Join(new string(delimiter, 1), parts, count - samples, samples);
+            newFilename += string.Join(new string(delimiter, 1), parts, count - displayParts, displayParts);
 
             return newFilename;
         }
