@@ -45,7 +45,7 @@ namespace ZensaZa.Flickr
             {
                 f.ShowDialog();
 
-                // Closing the dialog reports Cancelled unless the form flagged that images were
+                // Closing the dialog reports Cancel unless the form flagged that images were
                 // imported, so the dialog result itself is not consulted.
                 if (f.ImportedImages)
                     return ImportResultType.Success;
