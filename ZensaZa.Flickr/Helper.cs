@@ -40,11 +40,11 @@ namespace ZensaZa.Flickr
 
         public static void SetCaptions(Control ctl)
         {
-            var txtControl = Resources.ResourceManager.GetString("txt_" + ctl.Name, Resources.Culture);
+            var caption = Resources.ResourceManager.GetString("txt_" + ctl.Name, Resources.Culture);
             // Without a "txt_" entry the designer text stays.
-            if (!string.IsNullOrEmpty(txtControl))
+            if (!string.IsNullOrEmpty(caption))
             {
-                ctl.Text = txtControl;
+                ctl.Text = caption;
             }
 
             for (int i = 0; i < ctl.Controls.Count; i++)
@@ -65,10 +65,10 @@ namespace ZensaZa.Flickr
         {
             for (int i = 0; i < items.Count; i++)
             {
-                var txtControl = Resources.ResourceManager.GetString("mnu_" + items[i].Name, Resources.Culture);
-                if (!string.IsNullOrEmpty(txtControl))
+                var caption = Resources.ResourceManager.GetString("mnu_" + items[i].Name, Resources.Culture);
+                if (!string.IsNullOrEmpty(caption))
                 {
-                    items[i].Text = txtControl;
+                    items[i].Text = caption;
                 }
                 // Only ToolStripMenuItem children are walked further.
                 var menuItem = items[i] as ToolStripMenuItem;
