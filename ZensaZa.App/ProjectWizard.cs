@@ -268,7 +268,7 @@ namespace ZensaZa.App
 
         
         
-        private void DrawSquars(Dictionary<int, bool> inUseGlobal, Dictionary<int, bool> inUseColor, Color color)
+        private void DrawSquares(Dictionary<int, bool> inUseGlobal, Dictionary<int, bool> inUseColor, Color color)
         {
             int sectionCount = project.GridSections * project.GridSections;
 
@@ -481,9 +481,9 @@ namespace ZensaZa.App
 
             // Three colours preview where three different tiles could land; they share
             // inUsedGlobal so they never overlap.
-            DrawSquars(inUsedGlobal, inUseRed, Color.FromArgb(128, Color.Red));
-            DrawSquars(inUsedGlobal, inUseBlue, Color.FromArgb(128, Color.Blue));
-            DrawSquars(inUsedGlobal, inUseWhite, Color.FromArgb(128, Color.White));
+            DrawSquares(inUsedGlobal, inUseRed, Color.FromArgb(128, Color.Red));
+            DrawSquares(inUsedGlobal, inUseBlue, Color.FromArgb(128, Color.Blue));
+            DrawSquares(inUsedGlobal, inUseWhite, Color.FromArgb(128, Color.White));
 
             
 
@@ -609,7 +609,7 @@ namespace ZensaZa.App
             lblImageClickCords.Text = string.Format(Properties.Resources.cap_Formatter6, project.SelectedCellX, project.SelectedCellY);
         }
 
-        private void SetSelsectedCell()
+        private void SetSelectedCell()
         {
             // PointToClient of the screen origin gives minus picMain's screen position; adding it
             // to the cursor gives client coordinates.
@@ -635,7 +635,7 @@ namespace ZensaZa.App
 
         private void picMain_Click(object sender, EventArgs e)
         {
-            SetSelsectedCell();
+            SetSelectedCell();
             SetCordsLabel();
             // The pattern is redrawn only on the fill-order step; elsewhere the click only records
             // the cell.
