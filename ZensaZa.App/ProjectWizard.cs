@@ -510,9 +510,6 @@ namespace ZensaZa.App
                 float xStart = (x * cellWidth) + 1;
                 float yStart = (y * cellHeight) + 1;
 
-
-                xStart = (x * cellWidth) + 1;
-                yStart = (y * cellHeight) + 1;
                 using (SolidBrush brush = new SolidBrush(color))
                     g.FillRectangle(brush, xStart, yStart, cellWidth - 2, cellHeight - 2);
             }
