@@ -596,8 +596,8 @@ namespace ZensaZa.App
             {
                 x = randomArray[s] / project.GridSections;
                 y = randomArray[s] % project.GridSections;
-                int samp = (int)(s * step);
-                DrawSquare(y, x, Color.FromArgb(212, samp, samp, samp));
+                int shade = (int)(s * step);
+                DrawSquare(y, x, Color.FromArgb(212, shade, shade, shade));
             }
         }
 
