@@ -92,9 +92,9 @@ namespace ZensaZa.App
 
         internal CellPreview(String fileName, Point location, Image bgImage, System.Drawing.Imaging.ColorMatrix transformationMatrix, Project project, ImageOrientationType orientationType, RotateFlipMethodType rotateFlipMethodType)
         {
-            Initilize(fileName, location, orientationType, rotateFlipMethodType);
+            Initialize(fileName, location, orientationType, rotateFlipMethodType);
 
-            // Initilize has already resized the form, and the anchored picture box follows it, so
+            // Initialize has already resized the form, and the anchored picture box follows it, so
             // these are the final preview dimensions.
             Int32 width = picCellPreview.Width;
             Int32 height = picCellPreview.Height;
@@ -150,12 +150,12 @@ namespace ZensaZa.App
 
         internal CellPreview(String fileName, Point location, ImageOrientationType orientationType, RotateFlipMethodType rotateFlipMethodType)
         {
-            Initilize(fileName, location, orientationType, rotateFlipMethodType);
+            Initialize(fileName, location, orientationType, rotateFlipMethodType);
 
             picCellPreview.Image = BitmapProcessor.ResizeImage(previewImage, picCellPreview.Size);
         }
 
-        internal void Initilize(String fileName, Point location, ImageOrientationType orientationType, RotateFlipMethodType rotateFlipMethodType)
+        internal void Initialize(String fileName, Point location, ImageOrientationType orientationType, RotateFlipMethodType rotateFlipMethodType)
         {
             InitializeComponent();
 
