@@ -188,13 +188,13 @@ namespace ZensaZa.App
             }
 
 
-            Rectangle screenResolution = Screen.FromPoint(location).WorkingArea;
+            Rectangle workingArea = Screen.FromPoint(location).WorkingArea;
 
             // Pulls the popup back so it does not extend past the working area.
-            if (location.X + this.Width > screenResolution.Right)
-                location.X = screenResolution.Right - this.Width;
-            if (location.Y + this.Height > screenResolution.Bottom)
-                location.Y = screenResolution.Bottom - this.Height;
+            if (location.X + this.Width > workingArea.Right)
+                location.X = workingArea.Right - this.Width;
+            if (location.Y + this.Height > workingArea.Bottom)
+                location.Y = workingArea.Bottom - this.Height;
 
             this.Location = location;
         }
