@@ -113,19 +113,19 @@ namespace ZensaZa.App
 
 
         #endregion
-        internal HelpForm(string contnet, string helpId)
+        internal HelpForm(string content, string helpId)
         {
-            InitHelpForm(contnet, helpId);
+            InitHelpForm(content, helpId);
             // InitializeComponent sets the start position to Manual, so this must come after
             // InitHelpForm.
             StartPosition = FormStartPosition.CenterParent;
         }
 
-        private void InitHelpForm(string contnet, string helpId)
+        private void InitHelpForm(string content, string helpId)
         {
             InitializeComponent();
             Helper.SetCaptions(this);
-            txtContent.Rtf = contnet;
+            txtContent.Rtf = content;
             this.helpId = helpId;
 
             // One spare line is added so the last line is not clipped. Reading Handle creates the
@@ -144,9 +144,9 @@ namespace ZensaZa.App
             btnClose.Top -= dh;
             lnkForum.Top -= dh;
         }
-        internal HelpForm(Point location, string contnet, string helpId)
+        internal HelpForm(Point location, string content, string helpId)
         {
-            InitHelpForm(contnet, helpId);
+            InitHelpForm(content, helpId);
 
             Rectangle workingArea = System.Windows.Forms.Screen.FromPoint(location).WorkingArea;
             if (location.X + Width > workingArea.Right)
