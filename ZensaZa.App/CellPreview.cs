@@ -92,9 +92,9 @@ namespace ZensaZa.App
 
         internal CellPreview(String fileName, Point location, Image bgImage, System.Drawing.Imaging.ColorMatrix transformationMatrix, Project project, ImageOrientationType orientationType, RotateFlipMethodType rotateFlipMethodType)
         {
-            Initilize(fileName, location, orientationType, rotateFlipMethodType);
+            Initialize(fileName, location, orientationType, rotateFlipMethodType);
 
-            // Initilize has already resized the form, and the anchored picture box follows it, so
+            // Initialize has already resized the form, and the anchored picture box follows it, so
             // these are the final preview dimensions.
             Int32 width = picCellPreview.Width;
             Int32 height = picCellPreview.Height;
@@ -150,12 +150,12 @@ namespace ZensaZa.App
 
         internal CellPreview(String fileName, Point location, ImageOrientationType orientationType, RotateFlipMethodType rotateFlipMethodType)
         {
-            Initilize(fileName, location, orientationType, rotateFlipMethodType);
+            Initialize(fileName, location, orientationType, rotateFlipMethodType);
 
             picCellPreview.Image = BitmapProcessor.ResizeImage(previewImage, picCellPreview.Size);
         }
 
-        internal void Initilize(String fileName, Point location, ImageOrientationType orientationType, RotateFlipMethodType rotateFlipMethodType)
+        internal void Initialize(String fileName, Point location, ImageOrientationType orientationType, RotateFlipMethodType rotateFlipMethodType)
         {
             InitializeComponent();
 
@@ -188,13 +188,13 @@ namespace ZensaZa.App
             }
 
 
-            Rectangle screenResolution = Screen.FromPoint(location).WorkingArea;
+            Rectangle workingArea = Screen.FromPoint(location).WorkingArea;
 
             // Pulls the popup back so it does not extend past the working area.
-            if (location.X + this.Width > screenResolution.Right)
-                location.X = screenResolution.Right - this.Width;
-            if (location.Y + this.Height > screenResolution.Bottom)
-                location.Y = screenResolution.Bottom - this.Height;
+            if (location.X + this.Width > workingArea.Right)
+                location.X = workingArea.Right - this.Width;
+            if (location.Y + this.Height > workingArea.Bottom)
+                location.Y = workingArea.Bottom - this.Height;
 
             this.Location = location;
         }
