@@ -1258,8 +1258,8 @@ namespace ZensaZa.App {
         }
 
         private void ShowExportDialog() {
-            var footer = new ExportOptions(project, transformationMatrix, (int)imageWidth, (int)imageHeight) {StartPosition = FormStartPosition.CenterParent};
-            footer.ShowDialog(this);
+            var exportOptions = new ExportOptions(project, transformationMatrix, (int)imageWidth, (int)imageHeight) {StartPosition = FormStartPosition.CenterParent};
+            exportOptions.ShowDialog(this);
         }
 
         /// <summary>
