@@ -1954,7 +1954,7 @@ namespace ZensaZa.App {
             project.RenderBlue = tbRenderBlue.Value;
             // Slider values become fractions. Opacity 70 sets alpha to 0.7, and a red slider of 50
             // adds 0.5 to the red channel.
-            var transparency = project.RenderOpacity/100f;
+            var opacity = project.RenderOpacity/100f;
             var hue = project.RenderHue/100f;
             var red = project.RenderRed/100f;
             var green = project.RenderGreen/100f;
@@ -1964,7 +1964,7 @@ namespace ZensaZa.App {
                 transformationMatrix = new ColorMatrix(new[] {new float[] {1, 0, 0, 0, 0},
                     new float[] {0, 1, 0, 0, 0},
                     new float[] {0, 0, 1, 0, 0},
-                    new float[] {0, 0, 0, transparency , 0},
+                    new float[] {0, 0, 0, opacity , 0},
                     new float[] {red + hue, green + hue, blue + hue, 0, 1}
                 });
                 project.RenderMode = RenderModeType.Color;
@@ -1976,7 +1976,7 @@ namespace ZensaZa.App {
                 transformationMatrix = new ColorMatrix(new[] {new float[] {0.299f, 0.299f, 0.299f, 0, 0},
                     new float[] {0.587f, 0.587f, 0.587f, 0, 0},
                     new float[] {0.114f, 0.114f, 0.114f, 0, 0},
-                    new float[] {0, 0, 0, transparency , 0},
+                    new float[] {0, 0, 0, opacity , 0},
                     new float[] {hue, hue, hue, 0, 1}
                 });
                 project.RenderMode = RenderModeType.Gray;
@@ -1987,7 +1987,7 @@ namespace ZensaZa.App {
                 transformationMatrix = new ColorMatrix(new[] {new float[] {0.393f, 0.349f, 0.272f, 0, 0},
                     new float[] {0.769f, 0.686f, 0.534f, 0, 0},
                     new float[] {0.189f, 0.168f, 0.131f, 0, 0},
-                    new float[] {0, 0, 0, transparency , 0},
+                    new float[] {0, 0, 0, opacity , 0},
                     new float[] {hue, hue, hue, 0, 1}
                 });
                 project.RenderMode = RenderModeType.Sepia;
