@@ -1614,28 +1614,28 @@ namespace ZensaZa.App {
         }
 
         private void MruItemClicked(ToolStripMenuItem item) {
-            var mru = item.Tag.ToString();
+            var path = item.Tag.ToString();
             // The list is chosen by the Name of the parent menu item, so renaming those designer
             // items breaks this dispatch.
             switch (item.OwnerItem.Name) {
                 case "mnuImageRecentImages": {
-                    SelectMainImageFile(mru);
-                    SetMruList(MruListType.Image, mru, false);
+                    SelectMainImageFile(path);
+                    SetMruList(MruListType.Image, path, false);
                     break;
                 }
                 case "mnuFileRecentProjects": {
                     if (CheckChangesLoss()) {
-                        LoadProject(mru);
+                        LoadProject(path);
                     }
                     break;
                 }
                 case "mnuImageRecentFolders": {
-                    SetSourceFolder(mru);
+                    SetSourceFolder(path);
                     break;
                 }
                 default: {
-                    SelectMainImageFile(mru);
-                    SetMruList(MruListType.Image, mru, false);
+                    SelectMainImageFile(path);
+                    SetMruList(MruListType.Image, path, false);
                     break;
                 }
             }
