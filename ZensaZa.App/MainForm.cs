@@ -1038,24 +1038,24 @@ namespace ZensaZa.App {
             menu.Visible = mru.Count > 0;
             menu.DropDownItems.Clear();
             var i = 0;
-            foreach (string mruItems in mru) {
+            foreach (string mruItem in mru) {
                 i++;
-                String n;
+                String prefix;
                 if (i < 10) {
-                    n = "&" + i + " ";
+                    prefix = "&" + i + " ";
                 }
                 else if (i == 10) {
-                    n = "1&0 ";
+                    prefix = "1&0 ";
                 }
                 else {
-                    n = i + " ";
+                    prefix = i + " ";
                 }
 
                 var menuItem = new ToolStripMenuItem();
                 // The caption shows a shortened path, while Tag keeps the full path used when the
                 // item is clicked.
-                menuItem.Text = n + Helper.GetShortenedFileName(mruItems, 60, '\\');
-                menuItem.Tag = mruItems;
+                menuItem.Text = prefix + Helper.GetShortenedFileName(mruItem, 60, '\\');
+                menuItem.Tag = mruItem;
                 menuItem.Click += Mru_Click;
                 menu.DropDownItems.Add(menuItem);
             }
