@@ -661,10 +661,10 @@ namespace ZensaZa.App {
         private void LoadAddins() {
             var loadErr = false;
             mnuImageImport.DropDownItems.Clear();
-            foreach (var add in Helper.GetAddins(ref loadErr).Where(add => add.Category.ToLower() == "import")) {
+            foreach (var addin in Helper.GetAddins(ref loadErr).Where(addin => addin.Category.ToLower() == "import")) {
                 try {
-                    var menuItem = new ToolStripMenuItem(add.Name);
-                    menuItem.Tag = add;
+                    var menuItem = new ToolStripMenuItem(addin.Name);
+                    menuItem.Tag = addin;
                     menuItem.Click += Addin_Click;
                     mnuImageImport.DropDownItems.Add(menuItem);
                 }
