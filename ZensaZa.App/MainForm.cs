@@ -615,8 +615,7 @@ namespace ZensaZa.App {
 
 
             StartPosition = FormStartPosition.Manual;
-            var location = Properties.Settings.Default.MainFormLocation;
-            Location = location;
+            Location = Properties.Settings.Default.MainFormLocation;
             var size = Properties.Settings.Default.MainFormSize;
 
             // With no saved size, the window takes 96% of the working area at a 2% offset.
