@@ -345,7 +345,7 @@ namespace ZensaZa.App {
         private void mnuPicPopupProcessCenter_Click(object sender, EventArgs e) {
             // Setting the index fires cboProcessType_SelectedIndexChanged, which stores the
             // pattern in the project.
-            cboProcessType.SelectedIndex = 1;
+            cboProcessType.SelectedIndex = (int)ProcessPatternType.Circle;
             SetProjectDirtyFlag(true);
             SetSelsectedCell();
         }
