@@ -345,7 +345,7 @@ namespace ZensaZa.App {
         private void mnuPicPopupProcessCenter_Click(object sender, EventArgs e) {
             // Setting the index fires cboProcessType_SelectedIndexChanged, which stores the
             // pattern in the project.
-            cboProcessType.SelectedIndex = 1;
+            cboProcessType.SelectedIndex = (int)ProcessPatternType.Circle;
             SetProjectDirtyFlag(true);
             SetSelsectedCell();
         }
@@ -615,8 +615,7 @@ namespace ZensaZa.App {
 
 
             StartPosition = FormStartPosition.Manual;
-            var location = Properties.Settings.Default.MainFormLocation;
-            Location = location;
+            Location = Properties.Settings.Default.MainFormLocation;
             var size = Properties.Settings.Default.MainFormSize;
 
             // With no saved size, the window takes 96% of the working area at a 2% offset.
@@ -661,10 +660,10 @@ namespace ZensaZa.App {
         private void LoadAddins() {
             var loadErr = false;
             mnuImageImport.DropDownItems.Clear();
-            foreach (var add in Helper.GetAddins(ref loadErr).Where(add => add.Category.ToLower() == "import")) {
+            foreach (var addin in Helper.GetAddins(ref loadErr).Where(addin => addin.Category.ToLower() == "import")) {
                 try {
-                    var menuItem = new ToolStripMenuItem(add.Name);
-                    menuItem.Tag = add;
+                    var menuItem = new ToolStripMenuItem(addin.Name);
+                    menuItem.Tag = addin;
                     menuItem.Click += Addin_Click;
                     mnuImageImport.DropDownItems.Add(menuItem);
                 }
@@ -1038,24 +1037,24 @@ namespace ZensaZa.App {
             menu.Visible = mru.Count > 0;
             menu.DropDownItems.Clear();
             var i = 0;
-            foreach (string mruItems in mru) {
+            foreach (string mruItem in mru) {
                 i++;
-                String n;
+                String prefix;
                 if (i < 10) {
-                    n = "&" + i + " ";
+                    prefix = "&" + i + " ";
                 }
                 else if (i == 10) {
-                    n = "1&0 ";
+                    prefix = "1&0 ";
                 }
                 else {
-                    n = i + " ";
+                    prefix = i + " ";
                 }
 
                 var menuItem = new ToolStripMenuItem();
                 // The caption shows a shortened path, while Tag keeps the full path used when the
                 // item is clicked.
-                menuItem.Text = n + Helper.GetShortenedFileName(mruItems, 60, '\\');
-                menuItem.Tag = mruItems;
+                menuItem.Text = prefix + Helper.GetShortenedFileName(mruItem, 60, '\\');
+                menuItem.Tag = mruItem;
                 menuItem.Click += Mru_Click;
                 menu.DropDownItems.Add(menuItem);
             }
@@ -1258,8 +1257,8 @@ namespace ZensaZa.App {
         }
 
         private void ShowExportDialog() {
-            var footer = new ExportOptions(project, transformationMatrix, (int)imageWidth, (int)imageHeight) {StartPosition = FormStartPosition.CenterParent};
-            footer.ShowDialog(this);
+            var exportOptions = new ExportOptions(project, transformationMatrix, (int)imageWidth, (int)imageHeight) {StartPosition = FormStartPosition.CenterParent};
+            exportOptions.ShowDialog(this);
         }
 
         /// <summary>
@@ -1614,28 +1613,28 @@ namespace ZensaZa.App {
         }
 
         private void MruItemClicked(ToolStripMenuItem item) {
-            var mru = item.Tag.ToString();
+            var path = item.Tag.ToString();
             // The list is chosen by the Name of the parent menu item, so renaming those designer
             // items breaks this dispatch.
             switch (item.OwnerItem.Name) {
                 case "mnuImageRecentImages": {
-                    SelectMainImageFile(mru);
-                    SetMruList(MruListType.Image, mru, false);
+                    SelectMainImageFile(path);
+                    SetMruList(MruListType.Image, path, false);
                     break;
                 }
                 case "mnuFileRecentProjects": {
                     if (CheckChangesLoss()) {
-                        LoadProject(mru);
+                        LoadProject(path);
                     }
                     break;
                 }
                 case "mnuImageRecentFolders": {
-                    SetSourceFolder(mru);
+                    SetSourceFolder(path);
                     break;
                 }
                 default: {
-                    SelectMainImageFile(mru);
-                    SetMruList(MruListType.Image, mru, false);
+                    SelectMainImageFile(path);
+                    SetMruList(MruListType.Image, path, false);
                     break;
                 }
             }
@@ -1954,7 +1953,7 @@ namespace ZensaZa.App {
             project.RenderBlue = tbRenderBlue.Value;
             // Slider values become fractions. Opacity 70 sets alpha to 0.7, and a red slider of 50
             // adds 0.5 to the red channel.
-            var transparency = project.RenderOpacity/100f;
+            var opacity = project.RenderOpacity/100f;
             var hue = project.RenderHue/100f;
             var red = project.RenderRed/100f;
             var green = project.RenderGreen/100f;
@@ -1964,7 +1963,7 @@ namespace ZensaZa.App {
                 transformationMatrix = new ColorMatrix(new[] {new float[] {1, 0, 0, 0, 0},
                     new float[] {0, 1, 0, 0, 0},
                     new float[] {0, 0, 1, 0, 0},
-                    new float[] {0, 0, 0, transparency , 0},
+                    new float[] {0, 0, 0, opacity , 0},
                     new float[] {red + hue, green + hue, blue + hue, 0, 1}
                 });
                 project.RenderMode = RenderModeType.Color;
@@ -1976,7 +1975,7 @@ namespace ZensaZa.App {
                 transformationMatrix = new ColorMatrix(new[] {new float[] {0.299f, 0.299f, 0.299f, 0, 0},
                     new float[] {0.587f, 0.587f, 0.587f, 0, 0},
                     new float[] {0.114f, 0.114f, 0.114f, 0, 0},
-                    new float[] {0, 0, 0, transparency , 0},
+                    new float[] {0, 0, 0, opacity , 0},
                     new float[] {hue, hue, hue, 0, 1}
                 });
                 project.RenderMode = RenderModeType.Gray;
@@ -1987,7 +1986,7 @@ namespace ZensaZa.App {
                 transformationMatrix = new ColorMatrix(new[] {new float[] {0.393f, 0.349f, 0.272f, 0, 0},
                     new float[] {0.769f, 0.686f, 0.534f, 0, 0},
                     new float[] {0.189f, 0.168f, 0.131f, 0, 0},
-                    new float[] {0, 0, 0, transparency , 0},
+                    new float[] {0, 0, 0, opacity , 0},
                     new float[] {hue, hue, hue, 0, 1}
                 });
                 project.RenderMode = RenderModeType.Sepia;
