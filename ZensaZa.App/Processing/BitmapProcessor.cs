@@ -123,7 +123,6 @@ namespace ZensaZa.App.Processing
 
         internal static RGB[,] AnalyzeThumbnail(Bitmap bmp, int sections, RGB colorBase)
         {
-            #region iframe
             float bmpWidth = bmp.Width;
             float bmpHeight = bmp.Height;
 
@@ -172,7 +171,6 @@ namespace ZensaZa.App.Processing
                     sectionHeight = bmpHeight - yPos;
                 }
             }
-            #endregion
 
             return rgbReturn;
         }
