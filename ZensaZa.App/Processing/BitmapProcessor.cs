@@ -37,8 +37,7 @@ namespace ZensaZa.App.Processing
         /// </summary>
         internal static Bitmap CropImage(Image sourceImage, Rectangle section)
         {
-            Bitmap croppedImg = ((Bitmap)sourceImage).Clone(section, sourceImage.PixelFormat);
-            return croppedImg;
+            return ((Bitmap)sourceImage).Clone(section, sourceImage.PixelFormat);
         }
         #endregion
 
@@ -187,9 +186,8 @@ namespace ZensaZa.App.Processing
             int redc = Math.Abs(rightRgb.Red - leftRgb.Red);
             int greenc = Math.Abs(rightRgb.Green - leftRgb.Green);
             int bluec = Math.Abs(rightRgb.Blue - leftRgb.Blue);
-            int c = redc + greenc + bluec;
 
-            return c;
+            return redc + greenc + bluec;
         }
 
         /// <summary>
