@@ -194,7 +194,7 @@ namespace ZensaZa.App.Processing
         /// Lower scores are better. Both grids must be square and the same size, because the
         /// rotated mappings swap the two indices.
         /// </summary>
-        internal static CompareResult Compare(RGB[,] rightRgb, RGB[,] leftRgb, RotateFlipMethodType rotateFlipMethodType, bool matchOrientation, bool matchAspectRatio, AspectRatioType leftAspect, AspectRatioType rightAspect)
+        internal static CompareResult Compare(RGB[,] rightRgb, RGB[,] leftRgb, RotateFlipMethodType rotateFlipMethodType, bool matchOrientation, bool matchAspectRatio, AspectRatioType rightAspect, AspectRatioType leftAspect)
         {
             // These are upper bounds, that is length minus one, and the loops below run up to them
             // inclusively.
