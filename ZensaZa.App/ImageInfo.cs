@@ -16,7 +16,7 @@ namespace ZensaZa.App
 	/// </summary>
 	public class ImageInfo : CacheItem
 	{
-		private const int SECTIONS = 4;
+		internal const int SECTIONS = 4;
 
 		private const int THUMB_NAIL_WIDTH = 240;
 		private const int THUMB_NAIL_HEIGHT = 160;

@@ -104,7 +104,7 @@ namespace ZensaZa.App.Processing
                     // totalCount - 1 of totalCount.
                     analyzeProgress(horzIndex + (vertIndex * sections), totalCount);
                     using (Bitmap cellImg = BitmapProcessor.CropImage(resizedImg, new Rectangle(vertIndex * 16, horzIndex * 16, 16, 16)))
-                        rgbReturn[vertIndex, horzIndex] = AnalyzeThumbnail(cellImg, 4, colorBase);
+                        rgbReturn[vertIndex, horzIndex] = AnalyzeThumbnail(cellImg, ImageInfo.SECTIONS, colorBase);
 
                     // Abort is only checked between cells, so a pending abort still lets the
                     // current cell finish.
