@@ -50,7 +50,7 @@ namespace ZensaZa.App.Processing
 
             // Alpha is opacity times 255, truncated by the cast. The default 0.9 gives 229.5,
             // which is stored as 229, and 0.5 gives 127.
-            byte nAlpha = (byte)((double)opacity * 255);
+            byte nAlpha = (byte)(opacity * 255);
 
             // The Graphics is disposed before the bitmap is returned, once all drawing is done.
             using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
