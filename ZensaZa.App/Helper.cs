@@ -520,7 +520,6 @@ namespace ZensaZa.App
 
             cd.AllowFullOpen = true;
             cd.Color = initColor;
-            cd.AllowFullOpen = true;
             cd.AnyColor = true;
 
             if (cd.ShowDialog() == DialogResult.OK)
