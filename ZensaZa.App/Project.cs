@@ -63,7 +63,6 @@ namespace ZensaZa.App
         internal Color BackgroundColor { set; get; }
         internal bool Dirty { set; get; }
 
-        // This is just a pointer to a ImageLocation
         internal ImageLocation ImageLocation { get; set; }
 
         public static string NewName
