@@ -47,9 +47,9 @@ namespace ZensaZa.App.Processing
         public void Add (Point key, ImageInfo value)
         {
             // The first placement of a file skips both the usage cap and the spacing check.
-            bool keyContainsValue = images.ContainsKey (value.FileName);
+            bool placedBefore = images.ContainsKey (value.FileName);
             
-            if (keyContainsValue)
+            if (placedBefore)
             {
                 if (images[value.FileName] >= maxLocations)
                     return;
@@ -78,7 +78,7 @@ namespace ZensaZa.App.Processing
             // Dictionary.Add throw and leaves the counts unchanged.
             thumbNailLocations.Add (key, value.Clone());
 
-            if (keyContainsValue)
+            if (placedBefore)
                 images[value.FileName]++;
             else
                 images.Add (value.FileName, 1);
