@@ -52,29 +52,28 @@ namespace ZensaZa.App
         {
             // Set here, before the thread starts, so clearing it early is not overwritten.
             SplashShowing = true;
-            var ts = new ThreadStart(ShowSplash);
-            new Thread(ts) { Name = "Splash"}.Start();
+            new Thread(ShowSplash) { Name = "Splash"}.Start();
             // Mono's font code is not thread-safe: the main thread goes on once the splash is up.
             SplashReady.WaitOne(SPLASH_DURATION);
         }
         private static void ShowSplash()
         {
-            var so = new Splash();
+            var splash = new Splash();
             var point = Properties.Settings.Default.MainFormLocation;
             var size = Properties.Settings.Default.MainFormSize;
             // Falls back to screen centre when no usable window size was saved.
             if (size.Height <= 0 || size.Width <= 0)
-                so.StartPosition = FormStartPosition.CenterScreen;
+                splash.StartPosition = FormStartPosition.CenterScreen;
             else
             {
-                so.StartPosition = FormStartPosition.Manual;
+                splash.StartPosition = FormStartPosition.Manual;
                 // Window at (100,50), size 800x600, splash 400x300: Left = 100+200 = 300, Top =
                 // 50+150 = 200.
-                so.Left = point.X + (size.Width - so.Width)/2;
-                so.Top = point.Y + (size.Height - so.Height)/2;
+                splash.Left = point.X + (size.Width - splash.Width)/2;
+                splash.Top = point.Y + (size.Height - splash.Height)/2;
             }
-            so.Show();
-            so.TopMost = true;
+            splash.Show();
+            splash.TopMost = true;
             Application.DoEvents();
             SplashReady.Set();
             var waitDate = DateTime.Now.AddMilliseconds(SPLASH_DURATION);
@@ -84,7 +83,7 @@ namespace ZensaZa.App
             {
                 Application.DoEvents();
             }
-            so.Close();
+            splash.Close();
             Application.DoEvents();
             SplashShowing = false;
         }
