@@ -270,7 +270,7 @@ namespace ZensaZa.App
             return result;
         }
 
-        internal static int[] SquenceXY(int elements)
+        internal static int[] SequenceXY(int elements)
         {
             int totalElements = elements * elements;
             int[] result = new int[totalElements];
@@ -283,7 +283,7 @@ namespace ZensaZa.App
             return result;
         }
 
-        internal static int[] SquenceYX(int elements)
+        internal static int[] SequenceYX(int elements)
         {
             int totalElements = elements * elements;
             int[] result = new int[totalElements];

@@ -1186,11 +1186,11 @@ namespace ZensaZa.App {
                         break;
                     }
                     case ProcessPatternType.TopToBottom: {
-                        cellOrder = Helper.SquenceXY(project.GridSections);
+                        cellOrder = Helper.SequenceXY(project.GridSections);
                         break;
                     }
                     case ProcessPatternType.LeftToRight: {
-                        cellOrder = Helper.SquenceYX(project.GridSections);
+                        cellOrder = Helper.SequenceYX(project.GridSections);
                         break;
                     }
                     default: {

@@ -577,10 +577,10 @@ namespace ZensaZa.App
                     SetCordsLabel();
                     break;
                 case ProcessPatternType.TopToBottom:
-                    randomArray = Helper.SquenceXY(project.GridSections);
+                    randomArray = Helper.SequenceXY(project.GridSections);
                     break;
                 case ProcessPatternType.LeftToRight:
-                    randomArray = Helper.SquenceYX(project.GridSections);
+                    randomArray = Helper.SequenceYX(project.GridSections);
                     break;
                 case ProcessPatternType.Random:
                 default:

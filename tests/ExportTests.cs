@@ -42,7 +42,7 @@ namespace ZensaZa.Tests
             using (var bmp = new Bitmap(main))
             {
                 var grid = BitmapProcessor.AnalyzeImage(bmp, 3, project.MatchBase, (l, t) => { }, null);
-                project.ImageLocation = Helper.LoadLocations(grid, cache, Helper.SquenceXY(3), new StringCollection(),
+                project.ImageLocation = Helper.LoadLocations(grid, cache, Helper.SequenceXY(3), new StringCollection(),
                     ImageOrientationType.Landscape, AspectRatioType.Aspect_3_2, project, null, null, null);
             }
         }

@@ -128,8 +128,8 @@ namespace ZensaZa.Tests
         {
             yield return new object[] { Helper.RandomArray(4) };
             yield return new object[] { Helper.CircleArray(4, 1, 2) };
-            yield return new object[] { Helper.SquenceXY(4) };
-            yield return new object[] { Helper.SquenceYX(4) };
+            yield return new object[] { Helper.SequenceXY(4) };
+            yield return new object[] { Helper.SequenceYX(4) };
         }
 
         [Theory]
@@ -162,7 +162,7 @@ namespace ZensaZa.Tests
             var global = new StringCollection { "img10" };
             // Grey 128 is nearest img11 (110), then img10 and img9; with those left out every
             // cell takes img8, whose width is just the minimum size.
-            var placed = Helper.LoadLocations(Grid(2), library, Helper.SquenceXY(2), global, ImageOrientationType.Landscape,
+            var placed = Helper.LoadLocations(Grid(2), library, Helper.SequenceXY(2), global, ImageOrientationType.Landscape,
                 AspectRatioType.Aspect_3_2, project, null, null, null);
 
             Assert.Equal(4, placed.Count);
@@ -178,7 +178,7 @@ namespace ZensaZa.Tests
             var library = Library(4);
             library.ForEach(i => { i.Size = new Size(200, 300); i.AspectRatio = 1.5f; i.Orientation = ImageOrientationType.Portrait; });
             var target = new Size(480, 640);
-            var placed = Helper.LoadLocations(Grid(2), library, Helper.SquenceXY(2), new StringCollection(), BitmapProcessor.GetOrientation(target),
+            var placed = Helper.LoadLocations(Grid(2), library, Helper.SequenceXY(2), new StringCollection(), BitmapProcessor.GetOrientation(target),
                 CacheItem.GetAspectRatioType(BitmapProcessor.GetAspectRatio(target)), project, null, null, null);
 
             Assert.Equal(4, placed.Count);
