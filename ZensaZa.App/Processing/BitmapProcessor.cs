@@ -37,8 +37,7 @@ namespace ZensaZa.App.Processing
         /// </summary>
         internal static Bitmap CropImage(Image sourceImage, Rectangle section)
         {
-            Bitmap croppedImg = ((Bitmap)sourceImage).Clone(section, sourceImage.PixelFormat);
-            return croppedImg;
+            return ((Bitmap)sourceImage).Clone(section, sourceImage.PixelFormat);
         }
         #endregion
 
@@ -105,7 +104,7 @@ namespace ZensaZa.App.Processing
                     // totalCount - 1 of totalCount.
                     analyzeProgress(horzIndex + (vertIndex * sections), totalCount);
                     using (Bitmap cellImg = BitmapProcessor.CropImage(resizedImg, new Rectangle(vertIndex * 16, horzIndex * 16, 16, 16)))
-                        rgbReturn[vertIndex, horzIndex] = AnalyzeThumbnail(cellImg, 4, colorBase);
+                        rgbReturn[vertIndex, horzIndex] = AnalyzeThumbnail(cellImg, ImageInfo.SECTIONS, colorBase);
 
                     // Abort is only checked between cells, so a pending abort still lets the
                     // current cell finish.
@@ -123,7 +122,6 @@ namespace ZensaZa.App.Processing
 
         internal static RGB[,] AnalyzeThumbnail(Bitmap bmp, int sections, RGB colorBase)
         {
-            #region iframe
             float bmpWidth = bmp.Width;
             float bmpHeight = bmp.Height;
 
@@ -172,7 +170,6 @@ namespace ZensaZa.App.Processing
                     sectionHeight = bmpHeight - yPos;
                 }
             }
-            #endregion
 
             return rgbReturn;
         }
@@ -189,16 +186,15 @@ namespace ZensaZa.App.Processing
             int redc = Math.Abs(rightRgb.Red - leftRgb.Red);
             int greenc = Math.Abs(rightRgb.Green - leftRgb.Green);
             int bluec = Math.Abs(rightRgb.Blue - leftRgb.Blue);
-            int c = redc + greenc + bluec;
 
-            return c;
+            return redc + greenc + bluec;
         }
 
         /// <summary>
         /// Lower scores are better. Both grids must be square and the same size, because the
         /// rotated mappings swap the two indices.
         /// </summary>
-        internal static CompareResult Compare(RGB[,] rightRgb, RGB[,] leftRgb, RotateFlipMethodType rotateFlipMethodType, bool matchOrientation, bool matchAspectRatio, AspectRatioType leftAspect, AspectRatioType rightAspect)
+        internal static CompareResult Compare(RGB[,] rightRgb, RGB[,] leftRgb, RotateFlipMethodType rotateFlipMethodType, bool matchOrientation, bool matchAspectRatio, AspectRatioType rightAspect, AspectRatioType leftAspect)
         {
             // These are upper bounds, that is length minus one, and the loops below run up to them
             // inclusively.
