@@ -107,13 +107,13 @@ namespace ZensaZa.App {
 
         #region Construction and Destruction *****************************************************
         /// <summary>
-        /// SetResourceStrings must run before Initilize. It fills cboProcessType, and Initilize
+        /// SetResourceStrings must run before Initialize. It fills cboProcessType, and Initialize
         /// then selects index 0.
         /// </summary>
         internal MainForm() {
             InitializeComponent();
             SetResourceStrings();
-            Initilize();
+            Initialize();
         }
         #endregion Construction and Destruction    
 
@@ -347,7 +347,7 @@ namespace ZensaZa.App {
             // pattern in the project.
             cboProcessType.SelectedIndex = (int)ProcessPatternType.Circle;
             SetProjectDirtyFlag(true);
-            SetSelsectedCell();
+            SetSelectedCell();
         }
 
         /// <summary>
@@ -561,7 +561,7 @@ namespace ZensaZa.App {
         /// Loads saved settings and recent lists and restores the window, then starts the library
         /// load, add-ins, the registration reminder and the update check.
         /// </summary>
-        private void Initilize() {
+        private void Initialize() {
             fpGrid.Expanded = true;
             fpReuse.Expanded = false;
             fpPattern.Expanded = false;
@@ -821,7 +821,7 @@ namespace ZensaZa.App {
         /// origin turns it into picture coordinates, and the selected cell is stored 1-based.
         /// Example: X 45 with cellWidth 20 gives cell 3.
         /// </summary>
-        private void SetSelsectedCell() {
+        private void SetSelectedCell() {
             var offset = picMain.PointToClient(new Point(0, 0));
             var X = popupLocation.X + offset.X;
             var Y = popupLocation.Y + offset.Y;
@@ -1992,7 +1992,7 @@ namespace ZensaZa.App {
                 project.RenderMode = RenderModeType.Sepia;
             }
 
-            // This always marks the project dirty. Initilize clears the flag again after its own
+            // This always marks the project dirty. Initialize clears the flag again after its own
             // call.
             SetProjectDirtyFlag(true);
             ApplySettingsToForm();
