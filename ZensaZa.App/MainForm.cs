@@ -508,7 +508,7 @@ namespace ZensaZa.App {
         }
 
         private void mnuToolsCheckUpdates_Click(object sender, EventArgs e) {
-            CheckForApdates(false);
+            CheckForUpdates(false);
         }
 
         /// <summary>
@@ -603,7 +603,7 @@ namespace ZensaZa.App {
                 folderMru = new StringCollection();
             }
             else {
-                ClearOutdatedMruFolers(folderMru);
+                ClearOutdatedMruFolders(folderMru);
             }
 
             ApplyMruList(mnuFileRecentProjects, projectMru);
@@ -1654,7 +1654,7 @@ namespace ZensaZa.App {
         /// <summary>
         /// Iterating backwards keeps indexes valid while entries are removed.
         /// </summary>
-        private static void ClearOutdatedMruFolers(StringCollection mru) {
+        private static void ClearOutdatedMruFolders(StringCollection mru) {
             for (var i = mru.Count - 1; i >= 0; i--) {
                 if (!Directory.Exists(mru[i])) {
                     mru.RemoveAt(i);
@@ -2009,7 +2009,7 @@ namespace ZensaZa.App {
                     Properties.Settings.Default.NextUpdateDate = DateTime.Today.AddDays(14);
                 }
                 else if (nextUpdateDate <= DateTime.Today) {
-                    CheckForApdates(silent: true);
+                    CheckForUpdates(silent: true);
                 }
             }
             catch {
@@ -2021,7 +2021,7 @@ namespace ZensaZa.App {
         /// A failed service call is logged to the Application event log and treated as
         /// NotApplicable, which retries the next day. A silent check then ends without a message.
         /// </summary>
-        private void CheckForApdates(bool silent) {
+        private void CheckForUpdates(bool silent) {
             if (!silent) {
                 Cursor.Current = Cursors.WaitCursor;
             }
