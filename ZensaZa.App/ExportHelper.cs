@@ -459,10 +459,9 @@ namespace ZensaZa.App {
 
             for (int y = 0; y < sections; y++) {
                 for (int x = 0; x < sections; x++) {
-                    // Arguments are passed row first while the format writes its second parameter
-                    // first, so the name comes out "{x}_{y}.jpg". This matches what CombineCells
-                    // saved through GetFileBySectionXY. The call also creates the folder if it is
-                    // missing.
+                    // The row is passed first, and the name comes out "{x}_{y}.jpg". This matches
+                    // what CombineCells saved through GetFileBySectionXY. The call also creates the
+                    // folder if it is missing.
                     string sectionName = GetSectionFileName(exportPath, y, x, true);
 
                     byte[] array;
@@ -495,14 +494,14 @@ namespace ZensaZa.App {
             }
         }
 
-        internal static string GetSectionFileName(string exportName, int sectionX, int sectionY, bool multiSections) {
+        internal static string GetSectionFileName(string exportName, int sectionY, int sectionX, bool multiSections) {
             if (!multiSections) return exportName;
 
             if (!Directory.Exists(exportName)) {
                 Directory.CreateDirectory(exportName);
             }
 
-            string st = string.Format("{0}_{1}.jpg", sectionY, sectionX);
+            string st = string.Format("{0}_{1}.jpg", sectionX, sectionY);
             return Path.Combine(exportName, st);
         }
 
