@@ -451,9 +451,9 @@ namespace ZensaZa.App {
             PhotoFinishProcessingClient proxy = new PhotoFinishProcessingClient();
 
             // An empty or null session code ends the upload before any section is read or sent.
-            string st = proxy.GetUploadSessionCode(emailAddress, sections, photoWidth, photoHeight);
+            string sessionCode = proxy.GetUploadSessionCode(emailAddress, sections, photoWidth, photoHeight);
 
-            if (string.IsNullOrEmpty(st)) {
+            if (string.IsNullOrEmpty(sessionCode)) {
                 return "";
             }
 
@@ -480,15 +480,15 @@ namespace ZensaZa.App {
 
                     // One failed section ends the upload with "", and FinishUpload is never
                     // called.
-                    if (proxy.UploadImage(st, y, x, array) == false) {
+                    if (proxy.UploadImage(sessionCode, y, x, array) == false) {
                         return "";
                     }
                 }
             }
 
             // The session code is returned only when FinishUpload reports success.
-            if (proxy.FinishUpload(st)) {
-                return st;
+            if (proxy.FinishUpload(sessionCode)) {
+                return sessionCode;
             } else {
                 return "";
             }
@@ -501,8 +501,8 @@ namespace ZensaZa.App {
                 Directory.CreateDirectory(exportName);
             }
 
-            string st = string.Format("{0}_{1}.jpg", sectionX, sectionY);
-            return Path.Combine(exportName, st);
+            string fileName = string.Format("{0}_{1}.jpg", sectionX, sectionY);
+            return Path.Combine(exportName, fileName);
         }
 
         internal static string GetFileBySectionXY(string path, int secX, int secY) {
