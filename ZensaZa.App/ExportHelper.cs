@@ -155,12 +155,12 @@ namespace ZensaZa.App {
 
                     IEnumerable<KeyValuePair<Rectangle, string>> clipsInRect = clips.Where(c => rect.Contains(c.Key));
 
-                    Rectangle sizeLast = clipsInRect.Last().Key;
+                    Rectangle lastClip = clipsInRect.Last().Key;
 
                     // In the last column or row, the tile ends at the final clip's right or bottom
                     // edge: its offset from the tile's edge plus its size, as in CombineLevelCells.
-                    int exportCellWidth = x + 1 == sectionsTileX ? sizeLast.Width + (sizeLast.Left % exportWidth) : exportWidth;
-                    int exportCellHeight = y + 1 == sectionsTileY ? sizeLast.Height + (sizeLast.Top % exportHeight) : exportHeight;
+                    int exportCellWidth = x + 1 == sectionsTileX ? lastClip.Width + (lastClip.Left % exportWidth) : exportWidth;
+                    int exportCellHeight = y + 1 == sectionsTileY ? lastClip.Height + (lastClip.Top % exportHeight) : exportHeight;
 
                     using (Bitmap result = new Bitmap(exportCellWidth, exportCellHeight)) {
                         using (Graphics g = Graphics.FromImage(result)) {
@@ -207,14 +207,14 @@ namespace ZensaZa.App {
 
                     IEnumerable<KeyValuePair<Rectangle, string>> clipsInRect = clips.Where(c => rect.Contains(c.Key));
 
-                    Rectangle sizeLast = clipsInRect.Last().Key;
+                    Rectangle lastClip = clipsInRect.Last().Key;
 
                     // startX is a multiple of exportWidth and the clip lies in this tile, so Left
                     // % exportWidth is its offset from the tile's left edge. The tile therefore
                     // ends at the clip's right edge. Example: exportWidth 512, Left 768 and Width
                     // 100 give 356.
-                    int exportCellWidth = x + 1 == sectionsTileX ? sizeLast.Width + (sizeLast.Left % exportWidth) : exportWidth;
-                    int exportCellHeight = y + 1 == sectionsTileY ? sizeLast.Height + (sizeLast.Top % exportHeight) : exportHeight;
+                    int exportCellWidth = x + 1 == sectionsTileX ? lastClip.Width + (lastClip.Left % exportWidth) : exportWidth;
+                    int exportCellHeight = y + 1 == sectionsTileY ? lastClip.Height + (lastClip.Top % exportHeight) : exportHeight;
 
                     using (Bitmap result = new Bitmap(exportCellWidth, exportCellHeight)) {
                         using (Graphics g = Graphics.FromImage(result)) {
