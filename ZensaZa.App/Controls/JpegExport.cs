@@ -93,25 +93,25 @@ namespace ZensaZa.App.Controls
                 string folder = ExportHelper.GetTempExportFolder(exportFileName);
                 // The slider is inverted: slider 0 passes 100 and slider 100 passes 0, so 30 gives
                 // 70.
-                int compression = (100 - csJpegCompression.Value);
+                int quality = (100 - csJpegCompression.Value);
 
                 //
                 // 1. build each individual content picture
                 SetProgressRange(0, numCells);
-                ExportHelper.CreateCellImages(folder, this, sizeOfCell, numCells, 1, 3, compression, abortExport);
+                ExportHelper.CreateCellImages(folder, this, sizeOfCell, numCells, 1, 3, quality, abortExport);
 
 
                 //
                 // 2. split cell into parts
                 SetProgressRange(0, numCells);
-                Dictionary<Rectangle, string> parcels = ExportHelper.SplitCells(folder, this, dim, cellWidth, cellHeight, actualWidth, actualHeight, 2, 3, compression, abortExport);
+                Dictionary<Rectangle, string> parcels = ExportHelper.SplitCells(folder, this, dim, cellWidth, cellHeight, actualWidth, actualHeight, 2, 3, quality, abortExport);
 
 
                 //
                 // 3. merge cells
                 SetProgressRange(0, numCells + (parts * this.Project.GridSections * 2));
 
-                ExportHelper.CombineCells(exportFileName, this, parcels, false, dim, cellWidth, cellHeight, actualWidth, actualHeight, parts, 3, 3, compression, abortExport);
+                ExportHelper.CombineCells(exportFileName, this, parcels, false, dim, cellWidth, cellHeight, actualWidth, actualHeight, parts, 3, 3, quality, abortExport);
 
                 ExportProgressFinish();
 
