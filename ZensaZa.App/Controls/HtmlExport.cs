@@ -53,7 +53,7 @@ namespace ZensaZa.App.Controls
         internal override void Export(string exportFileName, ThreadAbort abortExport)
         {
             this.ExportFileName = exportFileName;
-            int totalCells = this.Project.GridSections;
+            int sections = this.Project.GridSections;
 
             string exportDirName = Path.GetDirectoryName(exportFileName);
             // The folder name is kept relative, e.g. mosaic.html gives mosaic_files, so the page
@@ -82,7 +82,7 @@ namespace ZensaZa.App.Controls
 
             var jpegQuality = 100 - this.csJpegCompression.Value;
             // GridSections counts sections per side, so 10 gives 100 images in each pass.
-            var smallImageCount = totalCells * totalCells;
+            var smallImageCount = sections * sections;
             this.SetProgressRange(0, smallImageCount);
             // Quality is the inverse of the compression slider, so compression 0 gives quality 100
             // and 50 gives 50.
@@ -93,7 +93,7 @@ namespace ZensaZa.App.Controls
             ExportHelper.CreateCellImages(zoomPath, this, new Size(this.zoomWidth, this.zoomHeight), smallImageCount, 2, 2, jpegQuality, abortExport);
 
             // The page is written only after both image passes have finished.
-            File.WriteAllText(this.ExportFileName, this.GenerateHtmlPage(imagesPath, totalCells, totalCells));
+            File.WriteAllText(this.ExportFileName, this.GenerateHtmlPage(imagesPath, sections, sections));
 
             this.ExportProgressFinish();
             if (MessageBox.Show(this, Resources.msg_HtmlExportSuccess,
