@@ -241,14 +241,14 @@ namespace ZensaZa.App.Controls
 
 				// last but not least the images need to be uploaded
 				SetProgressRange(0, partsPerImageHeight * partsPerImageHeight);
-				var fileName = ExportHelper.UploadImages(this.ExportFileName, this, email, partsPerImageHeight, pfec.PhotoInfo.Width, pfec.PhotoInfo.Height, 4, 4, abortExport);
+				var sessionCode = ExportHelper.UploadImages(this.ExportFileName, this, email, partsPerImageHeight, pfec.PhotoInfo.Width, pfec.PhotoInfo.Height, 4, 4, abortExport);
 
 				ExportProgressFinish();
 
-				if (!String.IsNullOrEmpty(fileName))
+				if (!String.IsNullOrEmpty(sessionCode))
 				{
-					using (var ac = new PostUpload(fileName, email))
-						ac.ShowDialog(this);
+					using (var postUpload = new PostUpload(sessionCode, email))
+						postUpload.ShowDialog(this);
 				}
 				else
 				{
