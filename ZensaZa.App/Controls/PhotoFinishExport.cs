@@ -448,8 +448,8 @@ namespace ZensaZa.App.Controls
 
 		private void lnkWatermark_LinkClicked(Object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			using (var pp = new WatermarkPopup())
-				pp.ShowDialog(this);
+			using (var popup = new WatermarkPopup())
+				popup.ShowDialog(this);
 		}
 
 		private void cboPhotoConfiguration_SelectedIndexChanged(Object sender, EventArgs e)
