@@ -76,16 +76,16 @@ namespace ZensaZa.App.Controls
 					// The decimal cast keeps the division exact so a partial last row still gets a
 					// print. With 10 sections and 3 cells per print this gives 4 prints per side,
 					// where integer division would give 3.
-					var t = (Int32)Math.Ceiling((decimal)this.Project.GridSections / i);
+					var printsPerSide = (Int32)Math.Ceiling((decimal)this.Project.GridSections / i);
 
-					var tw = t * this.photosInfo[j].Width;
-					var th = t * this.photosInfo[j].Height;
+					var exportWidth = printsPerSide * this.photosInfo[j].Width;
+					var exportHeight = printsPerSide * this.photosInfo[j].Height;
 
 					// Only tilings whose total width (prints per side times print width) is at
 					// most 120 are offered.
-					if(tw <= 120)
+					if(exportWidth <= 120)
 					{
-						var c = new PhotoFinishExportConfiguration(tw, th, i, t, this.photosInfo[j]);
+						var c = new PhotoFinishExportConfiguration(exportWidth, exportHeight, i, printsPerSide, this.photosInfo[j]);
 						// Successive values of i often give the same print count. A configuration
 						// is kept only if its hash differs from the last one added for this print
 						// size, and lastKey restarts for each size.
