@@ -418,7 +418,7 @@ namespace ZensaZa.App.Controls
 			var count = (cExportConfig.PhotosPerExport - removeCount) * (cExportConfig.PhotosPerExport - removeCount);
 			this.lblPrints.Text = count.ToString(WP.Resources.cap_Formatter4);
 			this.lblPriceEach.Text = cExportConfig.PhotoInfo.Price.ToString("C");
-			this.lblEstCost.Text = String.Format("{0:C}*", ((Decimal)cExportConfig.PhotoInfo.Price * count));
+			this.lblEstCost.Text = String.Format("{0:C}*", cExportConfig.PhotoInfo.Price * count);
 			this.lblTotalImages.Text = (this.Project.GridSections * this.Project.GridSections).ToString(WP.Resources.cap_Formatter4);
 			this.lblImagesPerPhoto.Text = (cExportConfig.ImagesPerPhoto * cExportConfig.ImagesPerPhoto).ToString();
 
