@@ -59,7 +59,7 @@ namespace ZensaZa.App.Controls
             Size CellSize = new Size(SectionWidth, SectionHeight);
 
 
-            string @Folder = Path.GetDirectoryName(exportFileName);
+            string Folder = Path.GetDirectoryName(exportFileName);
             string RootImagesName = Path.GetFileNameWithoutExtension(exportFileName) + "_files";
             string RootPath = Path.Combine(Folder, RootImagesName);
             string ImagesPath = Path.Combine(RootPath, "mm_files");
