@@ -146,9 +146,9 @@ namespace ZensaZa.App.Controls
 
         #region Methods
 
-        private string GetLevelPath(string imagesPath, int Levels)
+        private string GetLevelPath(string imagesPath, int level)
         {
-            string LevelPath = Path.Combine(imagesPath, Levels.ToString());
+            string LevelPath = Path.Combine(imagesPath, level.ToString());
             if (!Directory.Exists(LevelPath)) Directory.CreateDirectory(LevelPath);
             return LevelPath;
         }
