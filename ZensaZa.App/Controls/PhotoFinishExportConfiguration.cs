@@ -95,9 +95,9 @@ namespace ZensaZa.App.Controls
         static public string ToDistance(this decimal value)
         {
             if (value <= 36M) return value.ToFraction() + "\"";
-            int ft = (int)(value / 12M);
-            decimal inc = value % 12M;
-            return string.Format("{0}' {1}\"", ft, inc);
+            int feet = (int)(value / 12M);
+            decimal inches = value % 12M;
+            return string.Format("{0}' {1}\"", feet, inches);
         }
     }
 }
