@@ -155,12 +155,12 @@ namespace ZensaZa.App {
 
                     IEnumerable<KeyValuePair<Rectangle, string>> clipsInRect = clips.Where(c => rect.Contains(c.Key));
 
-                    Rectangle sizeLast = clipsInRect.Last().Key;
+                    Rectangle lastClip = clipsInRect.Last().Key;
 
                     // In the last column or row, the tile ends at the final clip's right or bottom
                     // edge: its offset from the tile's edge plus its size, as in CombineLevelCells.
-                    int exportCellWidth = x + 1 == sectionsTileX ? sizeLast.Width + (sizeLast.Left % exportWidth) : exportWidth;
-                    int exportCellHeight = y + 1 == sectionsTileY ? sizeLast.Height + (sizeLast.Top % exportHeight) : exportHeight;
+                    int exportCellWidth = x + 1 == sectionsTileX ? lastClip.Width + (lastClip.Left % exportWidth) : exportWidth;
+                    int exportCellHeight = y + 1 == sectionsTileY ? lastClip.Height + (lastClip.Top % exportHeight) : exportHeight;
 
                     using (Bitmap result = new Bitmap(exportCellWidth, exportCellHeight)) {
                         using (Graphics g = Graphics.FromImage(result)) {
@@ -207,14 +207,14 @@ namespace ZensaZa.App {
 
                     IEnumerable<KeyValuePair<Rectangle, string>> clipsInRect = clips.Where(c => rect.Contains(c.Key));
 
-                    Rectangle sizeLast = clipsInRect.Last().Key;
+                    Rectangle lastClip = clipsInRect.Last().Key;
 
                     // startX is a multiple of exportWidth and the clip lies in this tile, so Left
                     // % exportWidth is its offset from the tile's left edge. The tile therefore
                     // ends at the clip's right edge. Example: exportWidth 512, Left 768 and Width
                     // 100 give 356.
-                    int exportCellWidth = x + 1 == sectionsTileX ? sizeLast.Width + (sizeLast.Left % exportWidth) : exportWidth;
-                    int exportCellHeight = y + 1 == sectionsTileY ? sizeLast.Height + (sizeLast.Top % exportHeight) : exportHeight;
+                    int exportCellWidth = x + 1 == sectionsTileX ? lastClip.Width + (lastClip.Left % exportWidth) : exportWidth;
+                    int exportCellHeight = y + 1 == sectionsTileY ? lastClip.Height + (lastClip.Top % exportHeight) : exportHeight;
 
                     using (Bitmap result = new Bitmap(exportCellWidth, exportCellHeight)) {
                         using (Graphics g = Graphics.FromImage(result)) {
@@ -451,18 +451,17 @@ namespace ZensaZa.App {
             PhotoFinishProcessingClient proxy = new PhotoFinishProcessingClient();
 
             // An empty or null session code ends the upload before any section is read or sent.
-            string st = proxy.GetUploadSessionCode(emailAddress, sections, photoWidth, photoHeight);
+            string sessionCode = proxy.GetUploadSessionCode(emailAddress, sections, photoWidth, photoHeight);
 
-            if (string.IsNullOrEmpty(st)) {
+            if (string.IsNullOrEmpty(sessionCode)) {
                 return "";
             }
 
             for (int y = 0; y < sections; y++) {
                 for (int x = 0; x < sections; x++) {
-                    // Arguments are passed row first while the format writes its second parameter
-                    // first, so the name comes out "{x}_{y}.jpg". This matches what CombineCells
-                    // saved through GetFileBySectionXY. The call also creates the folder if it is
-                    // missing.
+                    // The row is passed first, and the name comes out "{x}_{y}.jpg". This matches
+                    // what CombineCells saved through GetFileBySectionXY. The call also creates the
+                    // folder if it is missing.
                     string sectionName = GetSectionFileName(exportPath, y, x, true);
 
                     byte[] array;
@@ -481,29 +480,29 @@ namespace ZensaZa.App {
 
                     // One failed section ends the upload with "", and FinishUpload is never
                     // called.
-                    if (proxy.UploadImage(st, y, x, array) == false) {
+                    if (proxy.UploadImage(sessionCode, y, x, array) == false) {
                         return "";
                     }
                 }
             }
 
             // The session code is returned only when FinishUpload reports success.
-            if (proxy.FinishUpload(st)) {
-                return st;
+            if (proxy.FinishUpload(sessionCode)) {
+                return sessionCode;
             } else {
                 return "";
             }
         }
 
-        internal static string GetSectionFileName(string exportName, int sectionX, int sectionY, bool multiSections) {
+        internal static string GetSectionFileName(string exportName, int sectionY, int sectionX, bool multiSections) {
             if (!multiSections) return exportName;
 
             if (!Directory.Exists(exportName)) {
                 Directory.CreateDirectory(exportName);
             }
 
-            string st = string.Format("{0}_{1}.jpg", sectionY, sectionX);
-            return Path.Combine(exportName, st);
+            string fileName = string.Format("{0}_{1}.jpg", sectionX, sectionY);
+            return Path.Combine(exportName, fileName);
         }
 
         internal static string GetFileBySectionXY(string path, int secX, int secY) {

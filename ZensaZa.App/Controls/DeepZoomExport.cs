@@ -59,7 +59,7 @@ namespace ZensaZa.App.Controls
             Size CellSize = new Size(SectionWidth, SectionHeight);
 
 
-            string @Folder = Path.GetDirectoryName(exportFileName);
+            string Folder = Path.GetDirectoryName(exportFileName);
             string RootImagesName = Path.GetFileNameWithoutExtension(exportFileName) + "_files";
             string RootPath = Path.Combine(Folder, RootImagesName);
             string ImagesPath = Path.Combine(RootPath, "mm_files");
@@ -146,9 +146,9 @@ namespace ZensaZa.App.Controls
 
         #region Methods
 
-        private string GetLevelPath(string imagesPath, int Levels)
+        private string GetLevelPath(string imagesPath, int level)
         {
-            string LevelPath = Path.Combine(imagesPath, Levels.ToString());
+            string LevelPath = Path.Combine(imagesPath, level.ToString());
             if (!Directory.Exists(LevelPath)) Directory.CreateDirectory(LevelPath);
             return LevelPath;
         }

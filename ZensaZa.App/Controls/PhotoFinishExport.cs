@@ -76,16 +76,16 @@ namespace ZensaZa.App.Controls
 					// The decimal cast keeps the division exact so a partial last row still gets a
 					// print. With 10 sections and 3 cells per print this gives 4 prints per side,
 					// where integer division would give 3.
-					var t = (Int32)Math.Ceiling((decimal)this.Project.GridSections / i);
+					var printsPerSide = (Int32)Math.Ceiling((decimal)this.Project.GridSections / i);
 
-					var tw = t * this.photosInfo[j].Width;
-					var th = t * this.photosInfo[j].Height;
+					var exportWidth = printsPerSide * this.photosInfo[j].Width;
+					var exportHeight = printsPerSide * this.photosInfo[j].Height;
 
 					// Only tilings whose total width (prints per side times print width) is at
 					// most 120 are offered.
-					if(tw <= 120)
+					if(exportWidth <= 120)
 					{
-						var c = new PhotoFinishExportConfiguration(tw, th, i, t, this.photosInfo[j]);
+						var c = new PhotoFinishExportConfiguration(exportWidth, exportHeight, i, printsPerSide, this.photosInfo[j]);
 						// Successive values of i often give the same print count. A configuration
 						// is kept only if its hash differs from the last one added for this print
 						// size, and lastKey restarts for each size.
@@ -241,14 +241,14 @@ namespace ZensaZa.App.Controls
 
 				// last but not least the images need to be uploaded
 				SetProgressRange(0, partsPerImageHeight * partsPerImageHeight);
-				var fileName = ExportHelper.UploadImages(this.ExportFileName, this, email, partsPerImageHeight, pfec.PhotoInfo.Width, pfec.PhotoInfo.Height, 4, 4, abortExport);
+				var sessionCode = ExportHelper.UploadImages(this.ExportFileName, this, email, partsPerImageHeight, pfec.PhotoInfo.Width, pfec.PhotoInfo.Height, 4, 4, abortExport);
 
 				ExportProgressFinish();
 
-				if (!String.IsNullOrEmpty(fileName))
+				if (!String.IsNullOrEmpty(sessionCode))
 				{
-					using (var ac = new PostUpload(fileName, email))
-						ac.ShowDialog(this);
+					using (var postUpload = new PostUpload(sessionCode, email))
+						postUpload.ShowDialog(this);
 				}
 				else
 				{
@@ -418,7 +418,7 @@ namespace ZensaZa.App.Controls
 			var count = (cExportConfig.PhotosPerExport - removeCount) * (cExportConfig.PhotosPerExport - removeCount);
 			this.lblPrints.Text = count.ToString(WP.Resources.cap_Formatter4);
 			this.lblPriceEach.Text = cExportConfig.PhotoInfo.Price.ToString("C");
-			this.lblEstCost.Text = String.Format("{0:C}*", ((Decimal)cExportConfig.PhotoInfo.Price * count));
+			this.lblEstCost.Text = String.Format("{0:C}*", cExportConfig.PhotoInfo.Price * count);
 			this.lblTotalImages.Text = (this.Project.GridSections * this.Project.GridSections).ToString(WP.Resources.cap_Formatter4);
 			this.lblImagesPerPhoto.Text = (cExportConfig.ImagesPerPhoto * cExportConfig.ImagesPerPhoto).ToString();
 
@@ -448,8 +448,8 @@ namespace ZensaZa.App.Controls
 
 		private void lnkWatermark_LinkClicked(Object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			using (var pp = new WatermarkPopup())
-				pp.ShowDialog(this);
+			using (var popup = new WatermarkPopup())
+				popup.ShowDialog(this);
 		}
 
 		private void cboPhotoConfiguration_SelectedIndexChanged(Object sender, EventArgs e)
